@@ -1,0 +1,14 @@
+using System;
+
+namespace MyTravelApp.Business.Exceptions
+{
+    /// <summary>
+    /// Signals that no insured person could be found.
+    /// </summary>
+    public class NoInsuredException : Exception
+    {
+        public NoInsuredException() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using MyTravelApp.Business;
+using MyTravelApp.Models;
+using MyTravelApp.Resources;
+using Reply.Forms.Models;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using XLabs.Ioc;
+using Reply.Forms.Resources;
+
+namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
+{
+    /// <summary>
+    /// Edit form for an existing leg; it saves through the update call and returns to the detail
+    /// screen.
+    /// </summary>
+    public class EditTransportViewModel : TransportFormViewModel
+    {
+        public EditTransportViewModel(Page page, Models.Transport model)
+            : base(page, model)
+        {
+        }
+
+        public override async Task DoSave(Models.Transport transport)
+        {
+            var validation = Validate();
+
+            if (validation.Valid)
+            {
+                // The base call copies the input panels into the model before it is sent, so it
+                // has to run first.
+                await base.DoSave(transport);
+
+                var updatedWallet = await new MyTravelsBusiness().UpdateTransportAsync(transport);
+                // A null result means the update failed; the form then stays open and shows an
+                // error.
+                if (updatedWallet != null)
+                {
+                    setResult(updatedWallet);
+                    await Page.Navigation.PopAsync();
+                }
+                else
+                    await Page.DisplayAlert(Resource("lbl_dialog_error_title"),
+                                            Resource("lbl_travels_location_save_error"),
+                                            Resource("lbl_dialog_error_confirm")
+                                           );
+            }
+            else
+                await DisplayDefaultValidationError(validation);
+        }
+    }
+}

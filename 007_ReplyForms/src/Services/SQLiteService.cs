@@ -1,0 +1,25 @@
+using Xamarin.Forms;
+using SQLite.Net.Interop;
+using SQLite.Net.Async;
+
+namespace Reply.Forms.Services
+{
+    /// <summary>
+    /// Provides the platform SQLite implementation needed to open SQLite.Net connections from
+    /// shared code.
+    /// </summary>
+    public class SQLiteService
+    {
+        private ISQLiteService _platformService;
+
+        public SQLiteService()
+        {
+            _platformService = DependencyService.Get<ISQLiteService>();
+        }
+
+        public ISQLitePlatform GetPlatform()
+        {
+            return _platformService.GetPlatform();
+        }
+    }
+}
