@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using SQLite.Net.Interop;
-using SQLite.Net.Async;
 
 namespace Reply.Forms.Services
 {
