@@ -26,10 +26,11 @@ namespace MyTravelApp.Business
         }
         
         /// <summary>
-        /// Unlike the other reference tables, Update here only appends and keeps existing rows.
+        /// Like the other reference tables, Update replaces the whole table.
         /// </summary>
         public async Task Update(List<DocumentType> models)
         {
+            await DataContext.DocumentTypes.DeleteAllAsync();
             foreach (var model in models)
             {
                 await Save(model);

@@ -42,9 +42,8 @@ namespace MyTravelApp.Business
         /// <param name="models">The models.</param>
         public async Task Update(List<Nation> models)
         {
-            // This only adds items, because nothing is deleted first. Calling it for nations
-            // already in the cache may store them twice. Save(List) replaces the whole cache
-            // instead.
+            // Replaces the whole cache, as Save(List) does.
+            await DataContext.Nations.DeleteAllAsync();
             foreach (var nation in models)
                 await Save(nation);
         }

@@ -35,7 +35,7 @@ namespace MyTravelApp.Business
             var notification = new Models.Notification()
             {
                 ID = Guid.NewGuid().ToString(),
-                NotificationTypeID = NotificationType.ASSISTENZA,
+                NotificationTypeID = NotificationType.DOSSIER,
                 Title = title,
                 Message = message,
                 Received = DateTime.Now
@@ -61,7 +61,7 @@ namespace MyTravelApp.Business
             var notification = new Models.Notification()
             {
                 ID = Guid.NewGuid().ToString(),
-                NotificationTypeID = NotificationType.INFO,
+                NotificationTypeID = NotificationType.COMMERCIAL_INFO,
                 Title = title,
                 Message = message,
                 Received = received.HasValue ? received.GetValueOrDefault() : DateTime.Now
@@ -83,7 +83,7 @@ namespace MyTravelApp.Business
             var notification = new Models.Notification()
             {
                 ID = Guid.NewGuid().ToString(),
-                NotificationTypeID = NotificationType.DOCUMENT,
+                NotificationTypeID = NotificationType.EXPIRE_DOCUMENT,
                 Title = title,
                 Message = message,
                 Received = DateTime.Now
