@@ -1,0 +1,99 @@
+// Stand-in for the Android phone: does on this machine what 006's MainActivity.OnCreate does, then
+// reads one command a line (see README) and prints the screen after each.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Reply.Forms.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace PhoneHost
+{
+	public static class Phone
+	{
+		public static string DataFolder = "data";
+		public static string Imei = "356938035643809";
+		public static string PhoneNumber = "+390200000000";
+		static TextWriter output = Console.Out;
+
+		public static void Print(string line) => output.WriteLine(line);
+
+		public static void Exit()
+		{
+			Print("(the app has ended)");
+			output.Flush();
+			Environment.Exit(0);
+		}
+
+		/// <summary>Forms init and the platform services; the app's data go in dataFolder, its services at server.</summary>
+		public static void Init(string dataFolder, string server)
+		{
+			DataFolder = Path.GetFullPath(dataFolder);
+			Directory.CreateDirectory(DataFolder);
+			SynchronizationContext.SetSynchronizationContext(MainThread.Current);
+			Device.PlatformServices = new PlatformServices();
+			Device.Info = new PhoneInfo();
+			DependencyService.Register<ISystemResourcesProvider, SystemResources>();
+			DependencyService.Register<IOSService, OSService>();
+			DependencyService.Register<ISQLiteService, SQLiteService>();
+			DependencyService.Register<ILocaleService, LocaleService>();
+			DependencyService.Register<ILoggingService, LoggingService>();
+			DependencyService.Register<INotificationService, NotificationService>();
+			DependencyService.Register<IGoogleAnalyticsService, GoogleAnalyticsService>();
+			DependencyService.Register<IDialerService, DialerService>();
+		}
+
+		public static int Main(string[] args)
+		{
+			string Option(string name, string otherwise)
+			{
+				var i = Array.IndexOf(args, name);
+				return i >= 0 && i + 1 < args.Length ? args[i + 1] : otherwise;
+			}
+			Imei = Option("--imei", Imei);
+			PhoneNumber = Option("--phone", PhoneNumber);
+			Init(Option("--data", "data"), Option("--server", "http://127.0.0.1:5080"));
+			Run(Console.In);
+			return 0;
+		}
+
+		public static void Run(TextReader input)
+		{
+			var alerts = new Queue<object>();
+			MessagingCenter.Subscribe<Page, AlertArguments>(alerts, Page.AlertSignalName, (p, a) => alerts.Enqueue(a));
+			MessagingCenter.Subscribe<Page, ActionSheetArguments>(alerts, Page.ActionSheetSignalName, (p, a) => alerts.Enqueue(a));
+			// Application wants the main thread's context at construction.
+			var app = new Application();
+			var screen = new Screen(app);
+			while (true)
+			{
+				do MainThread.Current.RunUntilIdle(); while (screen.Sync());
+				if (alerts.Count > 0)
+					Screen.PrintAlert(alerts.Peek());
+				else
+					screen.Print();
+				var line = input.ReadLine();
+				if (line == null || line.Trim() == "quit")
+					return;
+				Print("> " + line);
+				try
+				{
+					if (alerts.Count > 0)
+					{
+						if (Screen.Answer(alerts.Peek(), line.Trim()))
+							alerts.Dequeue();
+					}
+					else
+						screen.Do(line.Trim());
+				}
+				catch (Exception e) when (e is FormatException || e is ArgumentException)
+				{
+					Print("(not understood: " + e.Message + ")");
+				}
+			}
+		}
+	}
+}
