@@ -25,7 +25,7 @@ namespace Reply.Forms.Services
             platformService.Track_App_Event(gaEventCategory, eventToTrack, appEvent);
         }
 
-        public void Track_App_Exception(string exceptionMessageToTrack, bool isFatalException)
+        public void Track_App_Exception(string exceptionMessageToTrack, bool isFatalException = false)
         {
             platformService.Track_App_Exception(exceptionMessageToTrack, isFatalException);
         }

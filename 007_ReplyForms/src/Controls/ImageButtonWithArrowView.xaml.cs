@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace Reply.Forms.Controls
+{
+    /// <summary>
+    /// Shows a ImageButtonWithArrowViewModel (its BindingContext).
+    /// </summary>
+    public partial class ImageButtonWithArrowView : ContentView
+    {
+        public ImageButtonWithArrowView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace Reply.Forms.Controls
+{
+    /// <summary>
+    /// Shows a ImageInputPanelViewModel (its BindingContext).
+    /// </summary>
+    public partial class ImageInputPanelView : ContentView
+    {
+        public ImageInputPanelView()
+        {
+            InitializeComponent();
+        }
+    }
+}
