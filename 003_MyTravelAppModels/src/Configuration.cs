@@ -38,6 +38,7 @@ namespace MyTravelApp.Models
             return new Configuration {
                 Version = "2.1",
                 ElmeliaAssistanceUrl = "http://services-test.insurer.example/Services.svc",
+                AreaPersonaleUrl = "http://serviceapp.example/AreaPersonaleProxy.svc",
 				MockServices = false,
                 MockGeoLocation = false,
                 APIKey = "YOUR_API_KEY",
@@ -64,6 +65,7 @@ namespace MyTravelApp.Models
             return new Configuration {
                 Version = "2.1",
                 ElmeliaAssistanceUrl = "http://services-test.insurer.example/Services.svc",
+                AreaPersonaleUrl = "http://serviceapp.example/AreaPersonaleProxy.svc",
                 MockServices = true,
                 MockGeoLocation = true,
                 APIKey = "YOUR_API_KEY",
@@ -89,6 +91,7 @@ namespace MyTravelApp.Models
             return new Configuration {
                 Version = "2.1",
                 ElmeliaAssistanceUrl = "http://services-test.insurer.example/Services.svc",
+                AreaPersonaleUrl = "http://serviceapp.example/AreaPersonaleProxy.svc",
                 MockServices = false,
                 MockGeoLocation = false,
                 SkipCertificateValidation = true,
@@ -114,6 +117,7 @@ namespace MyTravelApp.Models
             return new Configuration {
                 Version = "2.1",
                 ElmeliaAssistanceUrl = "http://services.insurer.example/Services.svc",
+                AreaPersonaleUrl = "http://serviceapp.example/AreaPersonaleProxy.svc",
                 MockServices = false,
                 MockGeoLocation = false,
                 SkipCertificateValidation = false,
@@ -137,6 +141,8 @@ namespace MyTravelApp.Models
         public string Version { get; set; }
 
         public string ElmeliaAssistanceUrl { get; set; }
+
+        public string AreaPersonaleUrl { get; set; }
 
         public bool MockServices { get; set; }
 

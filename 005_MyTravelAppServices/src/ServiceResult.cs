@@ -1,6 +1,5 @@
 using MyTravelApp.Services;
 using Reply.Forms.Cache;
-using Reply.Forms.Cache.HttpRest;
 using Reply.Forms.Result;
 using Reply.Forms.Services;
 using System;

@@ -1,5 +1,4 @@
 using Reply.Forms.Cache;
-using Reply.Forms.Cache.HttpRest;
 using Reply.Forms.Result;
 using Reply.Forms.Services;
 using MyTravelApp.Services.ZALTEZA;

@@ -6,9 +6,9 @@ namespace Reply.Forms.Models {
 		/// Explicit values keep stored numbers stable if members are reordered.
 		/// </summary>
 		public enum Types{
-			IOS=0,
-			ANDROID=1,
-			WP=2			
+			iOS=0,
+			Android=1,
+			WinPhone=2			
 		};
 		
 		public Types Type { get; set; }        

@@ -974,7 +974,7 @@ namespace MyTravelApp.Services.ZALTEZA.MyTravelAppServices {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IAreaPersonaleProxy)) {
-                return new System.ServiceModel.EndpointAddress("http://serviceapp.example/AreaPersonaleProxy.svc");
+                return new System.ServiceModel.EndpointAddress(MyTravelApp.Models.Configuration.Get().AreaPersonaleUrl);
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }
