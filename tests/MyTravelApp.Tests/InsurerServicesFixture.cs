@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using MyTravelApp.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace MyTravelApp.Tests
+{
+	/// <summary>
+	/// Starts the stand-in for the insurer's services (stubs/InsurerServices, built with the tests) on a free
+	/// 127.0.0.1 port, points both service addresses of Configuration.Get() at it, and stops it at the end.
+	/// </summary>
+	public sealed class InsurerServicesFixture : IDisposable
+	{
+		readonly Process server;
+
+		public InsurerServicesFixture()
+		{
+			// Xamarin.Forms throws until a platform is set, and ServiceResult's error path asks Device.OS.
+			try { _ = Device.RuntimePlatform; }
+			catch (InvalidOperationException) { Device.PlatformServices = DispatchProxy.Create<IPlatformServices, NoPlatform>(); }
+
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			var url = "http://127.0.0.1:" + port;
+
+			// tests/MyTravelApp.Tests/bin/CONFIG/TFM -> stubs/InsurerServices/bin/CONFIG/TFM
+			var bin = new DirectoryInfo(AppContext.BaseDirectory);
+			var dll = Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "stubs", "InsurerServices", "bin", bin.Parent.Name, bin.Name, "InsurerServices.dll");
+			server = Process.Start("dotnet", new[] { dll, "--urls", url, "--Logging:LogLevel:Default", "Warning" });
+			for (var i = 0; ; i++)
+			{
+				try { new TcpClient("127.0.0.1", port).Dispose(); break; }
+				catch (SocketException) when (i < 300 && !server.HasExited) { Thread.Sleep(100); }
+			}
+
+			Configuration.Get().ElmeliaAssistanceUrl = url + "/Services.svc";
+			Configuration.Get().AreaPersonaleUrl = url + "/AreaPersonaleProxy.svc";
+		}
+
+		public void Dispose()
+		{
+			server.Kill(true);
+			server.WaitForExit();
+		}
+
+		/// <summary>
+		/// A platform that is no phone: Device.OS is Other, so LoggingService drops its messages.
+		/// </summary>
+		public class NoPlatform : DispatchProxy
+		{
+			protected override object Invoke(MethodInfo method, object[] args) => method.Name == "get_RuntimePlatform" ? "Test" : null;
+		}
+	}
+
+	[CollectionDefinition("InsurerServices")]
+	public class InsurerServicesCollection : ICollectionFixture<InsurerServicesFixture>
+	{
+	}
+}
