@@ -12,7 +12,7 @@ namespace PhoneHost
 {
 	class OSService : IOSService
 	{
-		public OS GetOS() => new OS { Type = (OS.Types)1 };
+		public OS GetOS() => new OS { Type = OS.Types.Android };
 		public string GetDocumentsPath(string fileName) => Path.Combine(Phone.DataFolder, fileName);
 		public void SetNavigationBarBackgroundColor(Color c) { }
 		public void SetNavigationBarForegroundColor(Color c) { }

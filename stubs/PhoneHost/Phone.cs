@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using MyTravelApp.Models;
 using Reply.Forms.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -28,12 +29,11 @@ namespace PhoneHost
 			Environment.Exit(0);
 		}
 
-		/// <summary>Forms init and the platform services; the app's data go in dataFolder, its services at server.</summary>
-		public static void Init(string dataFolder, string server)
+		/// <summary>Forms init and the platform services; the app's data go in dataFolder.</summary>
+		public static void Init(string dataFolder)
 		{
 			DataFolder = Path.GetFullPath(dataFolder);
 			Directory.CreateDirectory(DataFolder);
-			SynchronizationContext.SetSynchronizationContext(MainThread.Current);
 			Device.PlatformServices = new PlatformServices();
 			Device.Info = new PhoneInfo();
 			DependencyService.Register<ISystemResourcesProvider, SystemResources>();
@@ -55,7 +55,11 @@ namespace PhoneHost
 			}
 			Imei = Option("--imei", Imei);
 			PhoneNumber = Option("--phone", PhoneNumber);
-			Init(Option("--data", "data"), Option("--server", "http://127.0.0.1:5080"));
+			Init(Option("--data", "data"));
+			var server = Option("--server", "http://127.0.0.1:5080");
+			Configuration.Get().ElmeliaAssistanceUrl = server + "/Services.svc";
+			Configuration.Get().AreaPersonaleUrl = server + "/AreaPersonaleProxy.svc";
+			SynchronizationContext.SetSynchronizationContext(MainThread.Current);
 			Run(Console.In);
 			return 0;
 		}

@@ -1,13 +1,9 @@
 using System;
-using System.Reflection;
-using Reply.Forms.Services;
-using Xamarin.Forms;
-using Xamarin.Forms.Internals;
+using System.IO;
 
 namespace MyTravelApp.Tests
 {
-	// Test-side stand-in for Xamarin.Forms' platform: main-thread work runs at once, the platform
-	// answers defaults, system resources are empty and the locale is the neutral one.
+	// The phone stand-in's platform and services, once for the run; the app's data go in a fresh folder.
 	public static class FormsInit
 	{
 		static bool done;
@@ -17,33 +13,7 @@ namespace MyTravelApp.Tests
 			if (done)
 				return;
 			done = true;
-			Device.PlatformServices = DispatchProxy.Create<IPlatformServices, Platform>();
-			DependencyService.Register<ISystemResourcesProvider, SystemResources>();
-			DependencyService.Register<ILocaleService, Locale>();
-		}
-
-		public class Platform : DispatchProxy
-		{
-			protected override object Invoke(MethodInfo method, object[] args)
-			{
-				switch (method.Name)
-				{
-					case "BeginInvokeOnMainThread": ((Action)args[0])(); return null;
-					case "GetAssemblies": return AppDomain.CurrentDomain.GetAssemblies();
-					case "get_RuntimePlatform": return Device.Android;
-				}
-				return method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
-			}
-		}
-
-		public class SystemResources : ISystemResourcesProvider
-		{
-			public IResourceDictionary GetSystemResources() => new ResourceDictionary();
-		}
-
-		public class Locale : ILocaleService
-		{
-			public string GetCurrent() => "";
+			PhoneHost.Phone.Init(Path.Combine(Path.GetTempPath(), "mytravel-tests-" + Environment.ProcessId + "-" + Guid.NewGuid().ToString("N")));
 		}
 	}
 
