@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using Reply.Forms.Cache;
 using MyTravelApp.Data;
 using MyTravelApp.Services;
-using Reply.Forms.Service;
 using Reply.Forms.Result;
-using Reply.Forms.Logging;
 
 namespace MyTravelApp.Business
 {

@@ -4,7 +4,6 @@ using MyTravelApp.Models;
 using MyTravelApp.Services;
 using System.Linq;
 using System.Threading.Tasks;
-using Reply.Forms.Business;
 using Reply.Forms.Result;
 using MyTravelApp.Data;
 

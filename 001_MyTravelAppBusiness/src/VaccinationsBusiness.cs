@@ -1,7 +1,6 @@
 using MyTravelApp.Data;
 using MyTravelApp.Models;
 using Reply.Forms.Cache;
-using Reply.Forms.Extensions;
 using Reply.Forms.Result;
 using System;
 using System.Collections.Generic;
