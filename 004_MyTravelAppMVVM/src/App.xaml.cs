@@ -1,6 +1,5 @@
 using System;
 using Reply.Forms;
-using Reply.Forms.MVVM;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using MyTravelApp.Business;

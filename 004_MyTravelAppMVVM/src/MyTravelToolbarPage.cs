@@ -3,9 +3,7 @@ using Reply;
 using Reply.Forms;
 using Reply.Forms.Controls;
 using Reply.Forms.Services;
-using Reply.Forms.Services.Messages;
 using Reply.Forms.Themes;
-using Reply.Forms.Validations;
 using MyTravelApp.Models;
 
 namespace MyTravelApp.MVVM

@@ -7,8 +7,6 @@ using XLabs.Ioc;
 using Reply;
 using Reply.Forms;
 using Reply.Forms.Services;
-using Reply.Forms.Services.Messages;
-using Reply.Business.Data;
 
 namespace MyTravelApp.MVVM
 {

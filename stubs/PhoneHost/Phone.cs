@@ -44,6 +44,9 @@ namespace PhoneHost
 			DependencyService.Register<INotificationService, NotificationService>();
 			DependencyService.Register<IGoogleAnalyticsService, GoogleAnalyticsService>();
 			DependencyService.Register<IDialerService, DialerService>();
+			DependencyService.Register<XLabs.Platform.Services.Geolocation.IGeolocator, Geolocator>();
+			DependencyService.Register<XLabs.Platform.Services.Media.IMediaPicker, MediaPicker>();
+			Xamarin.Forms.Maps.Geocoder.AddressesForPosition = Geolocator.Addresses;
 		}
 
 		public static int Main(string[] args)
@@ -54,6 +57,8 @@ namespace PhoneHost
 				return i >= 0 && i + 1 < args.Length ? args[i + 1] : otherwise;
 			}
 			Imei = Option("--imei", Imei);
+			var gps = Option("--gps", "45.4642,9.19").Split(',');
+			Geolocator.MoveTo(double.Parse(gps[0], CultureInfo.InvariantCulture), double.Parse(gps[1], CultureInfo.InvariantCulture));
 			PhoneNumber = Option("--phone", PhoneNumber);
 			Init(Option("--data", "data"));
 			var server = Option("--server", "http://127.0.0.1:5080");
@@ -69,14 +74,15 @@ namespace PhoneHost
 			var alerts = new Queue<object>();
 			MessagingCenter.Subscribe<Page, AlertArguments>(alerts, Page.AlertSignalName, (p, a) => alerts.Enqueue(a));
 			MessagingCenter.Subscribe<Page, ActionSheetArguments>(alerts, Page.ActionSheetSignalName, (p, a) => alerts.Enqueue(a));
-			// Application wants the main thread's context at construction.
-			var app = new Application();
+			var app = new MyTravelApp.MVVM.App();
 			var screen = new Screen(app);
 			while (true)
 			{
 				do MainThread.Current.RunUntilIdle(); while (screen.Sync());
 				if (alerts.Count > 0)
 					Screen.PrintAlert(alerts.Peek());
+				else if (MediaPicker.Asked != null)
+					Print("== CHOOSE A PHOTO: type the path of a file (anything else: none)");
 				else
 					screen.Print();
 				var line = input.ReadLine();
@@ -85,7 +91,9 @@ namespace PhoneHost
 				Print("> " + line);
 				try
 				{
-					if (alerts.Count > 0)
+					if (MediaPicker.Asked != null && alerts.Count == 0)
+						MediaPicker.Answer(line.Trim());
+					else if (alerts.Count > 0)
 					{
 						if (Screen.Answer(alerts.Peek(), line.Trim()))
 							alerts.Dequeue();

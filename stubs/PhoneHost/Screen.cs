@@ -113,8 +113,8 @@ namespace PhoneHost
 				case Button b:
 					Act(b, "Button: " + b.Text + disabled);
 					break;
-				case Image i when i.Source != null:
-					Phone.Print("Image: " + (i.Source is FileImageSource f ? f.File : "(picture)"));
+				case Image i when i.Source != null && !(i.Source is FileImageSource):
+					Phone.Print("Image: (picture)");
 					break;
 			}
 			foreach (var child in ((IElementController)e).LogicalChildren)
@@ -161,6 +161,9 @@ namespace PhoneHost
 					// MyIntentService, app in the foreground: the notification goes to the app.
 					var parts = line.Substring(5).Split('|', 2);
 					new Reply.Forms.Services.NotificationService().AddNotification(new Reply.Forms.Models.Notification(parts[0], parts.Length > 1 ? parts[1] : "", DateTime.Now));
+					break;
+				case "gps":
+					Geolocator.MoveTo(double.Parse(words[1], CultureInfo.InvariantCulture), double.Parse(words[2], CultureInfo.InvariantCulture));
 					break;
 				default:
 					throw new FormatException("tap N, type N TEXT, pick N INDEX, date N YYYY-MM-DD, back, push TITLE|MESSAGE, gps LAT LON, quit");

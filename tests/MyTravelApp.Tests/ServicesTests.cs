@@ -43,24 +43,24 @@ namespace MyTravelApp.Tests
 		[Fact]
 		public async Task PolicyCheckFindsThePolicyOfAnInsuredOnly()
 		{
-			var found = await Assistance().AddPolicy(new Policy { Number = "TRV-000123", Insured = new[] { new Insured { Surname = "Rossi", Name = "Mario" } } });
+			var found = await Assistance().AddPolicy(new Policy { Number = "1000123", Insured = new[] { new Insured { Surname = "Rossi", Name = "Mario" } } });
 			var policy = Assert.Single(found.Result);
 			Assert.Equal(new[] { "Mario", "Anna" }, policy.Insured.Select(x => x.Name));
 			Assert.Equal(new[] { "ASS01", "BAG01" }, policy.Warranties.Select(x => x.Code));
 			Assert.Equal(new[] { "4", "F", "1" }, policy.Unity.Product.Events.Select(x => x.IDEvento));
 
-			var wrong = await Assistance().GetAllPolicies("TRV-000123", "Luca", "Rossi");
+			var wrong = await Assistance().GetAllPolicies("1000123", "Luca", "Rossi");
 			Assert.IsType<PolicyNotFoundException>(wrong.Error);
 		}
 
 		[Fact]
 		public async Task EachAssistanceRequestOpensANewDossier()
 		{
-			var request = new AssistanceRequest { FileType = "AUTO", IDProduct = "2", IDEvent = "4", Surname = "Rossi", Name = "Anna", Policy = "TRV-000123",
+			var request = new AssistanceRequest { FileType = "AUTO", IDProduct = "2", IDEvent = "4", Surname = "Rossi", Name = "Anna", Policy = "1000123",
 				Country = "test", Town = "Milano", Address = "Via Roma 1", LicensePlate = "AB123CD", Event = DateTime.Now, JourneyStart = DateTime.Now, JourneyEnd = DateTime.Now };
 			var first = (await Assistance().AddAssistance(request)).Result;
 			var second = (await Assistance().AddAssistance(request)).Result;
-			Assert.Equal("TRV-000123", first.Policy);
+			Assert.Equal("1000123", first.Policy);
 			Assert.Equal("Anna", first.CustomerName);
 			Assert.NotEqual(first.File, second.File);
 

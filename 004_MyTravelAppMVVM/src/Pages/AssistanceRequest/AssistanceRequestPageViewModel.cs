@@ -53,7 +53,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
 
         public string Title { get; set; }
 
-        List<Policy> policyModels;
+        List<Models.Policy> policyModels;
 
         ObservableCollection<PickerItemViewModel> policies;
         public ObservableCollection<PickerItemViewModel> Policies
@@ -194,7 +194,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
 
             if (validation.Valid)
             {
-                Policy policy = policyModels.Where(x => x.Number == policyNumber).FirstOrDefault();
+                Models.Policy policy = policyModels.Where(x => x.Number == policyNumber).FirstOrDefault();
                 if (assistanceEvent.IDEvento == "4")
                 {
                     var view = new RoadAssistancePageView();

@@ -13,7 +13,6 @@ using Xamarin.Forms;
 using Reply.Forms.Services;
 using Reply.Forms.ViewModels;
 using Xamarin.Forms.Maps;
-using MyTravelApp.Resources;
 using MyTravelApp.MVVM.Pages.Disclaimer;
 
 namespace MyTravelApp.MVVM.Pages.Contacts

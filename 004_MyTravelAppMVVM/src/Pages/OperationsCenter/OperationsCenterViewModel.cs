@@ -1,7 +1,6 @@
 using MyTravelApp.Business;
 using MyTravelApp.MVVM.Controls.Menu;
 using MyTravelApp.MVVM.Pages.PrivateArea.Menu;
-using MyTravelApp.Resources;
 using Reply.Forms;
 using Reply.Forms.Models;
 using Reply.Forms.Services;

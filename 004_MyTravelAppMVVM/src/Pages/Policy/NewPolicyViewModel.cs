@@ -17,7 +17,7 @@ namespace MyTravelApp.MVVM.Pages.Policy
     /// </summary>
     public class NewPolicyViewModel : MyTravelViewModel
     {
-        private User user;
+        private Models.User user;
 
         public ICommand Save { get; set; }
 
@@ -39,7 +39,7 @@ namespace MyTravelApp.MVVM.Pages.Policy
 
         public PanelViewModel PolicyPanelViewModel { get; set; }
 
-        public NewPolicyViewModel(Page page, User user)
+        public NewPolicyViewModel(Page page, Models.User user)
             : base(page)
         {
             this.user = user;

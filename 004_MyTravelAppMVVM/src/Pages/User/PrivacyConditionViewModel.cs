@@ -1,7 +1,5 @@
 using MyTravelApp.Business;
 using MyTravelApp.MVVM.Pages.Main;
-using MyTravelApp.MVVM.Pages.Regulation;
-using MyTravelApp.Resources;
 using Reply.Forms.ViewModels;
 using System;
 using System.Linq;

@@ -26,7 +26,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
     {
         #region Variables & Properties
 
-        private Policy policy;
+        private Models.Policy policy;
         private Insured insured;
         private Event assistanceEvent;
 
@@ -136,7 +136,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
         public TextInputPanelViewModel PhoneNumberTextViewModel { get; set; }
         public TextInputPanelViewModel NoteTextViewModel { get; set; }
 
-        public AccidentAssistanceViewModel(Page page, Policy policy, Insured insured, Event assistanceEvent)
+        public AccidentAssistanceViewModel(Page page, Models.Policy policy, Insured insured, Event assistanceEvent)
             : base(page)
         {
             SaveLabel = Resource("lbl_model_save");
@@ -225,7 +225,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
 
             var myPin = new Pin();
             myPin.Type = PinType.Place;
-            var position = new Position(e.Position.Latitude, e.Position.Longitude);
+            var position = new Xamarin.Forms.Maps.Position(e.Position.Latitude, e.Position.Longitude);
             myPin.Position = position;
 
             var possibleAddresses = await geocoder.GetAddressesForPositionAsync(myPin.Position);

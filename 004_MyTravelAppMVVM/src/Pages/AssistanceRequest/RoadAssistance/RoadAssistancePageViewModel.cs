@@ -1,5 +1,5 @@
 using MyTravelApp.Models;
-using MyTravelApp.Resources;
+using Reply.Forms;
 using Reply.Forms.Controls;
 using Reply.Forms.Services;
 using Reply.Forms.ViewModels;
@@ -142,7 +142,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
         public TextInputPanelViewModel PhoneNumberTextViewModel { get; set; }
         public TextInputPanelViewModel NoteTextViewModel { get; set; }
 
-        private Policy policy;
+        private Models.Policy policy;
         private Insured insured;
         private MyTravelApp.Models.Event assistanceEvent;
         private GeolocatorService geoService;
@@ -151,7 +151,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
         /// The event must not be null and must have a Name. Unlike the home-repair screen,
         /// StartListening is called without first checking IsListening.
         /// </summary>
-        public RoadAssistancePageViewModel(Page page, Policy policy, Insured insured, MyTravelApp.Models.Event assistanceEvent) : base(page)
+        public RoadAssistancePageViewModel(Page page, Models.Policy policy, Insured insured, MyTravelApp.Models.Event assistanceEvent) : base(page)
         {
             SaveLabel = Resource("lbl_model_save");
             SaveIcon = "check.png";

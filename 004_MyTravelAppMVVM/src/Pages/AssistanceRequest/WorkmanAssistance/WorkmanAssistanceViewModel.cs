@@ -1,4 +1,4 @@
-using MyTravelApp.Resources;
+using Reply.Forms;
 using Reply.Forms.Controls;
 using Reply.Forms.Services;
 using Reply.Forms.ViewModels;
@@ -143,7 +143,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
         public TextInputPanelViewModel PhoneNumberTextViewModel { get; set; }
         public TextInputPanelViewModel NoteTextViewModel { get; set; }
 
-        private Policy policy;
+        private Models.Policy policy;
         private Insured insured;
         private MyTravelApp.Models.Event assistanceEvent;
         private GeolocatorService geoService;
@@ -152,7 +152,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
         /// The event must not be null and must have a Name, because its name is read here before
         /// anything else. The policy and insured are only read when the request is built.
         /// </summary>
-        public WorkmanAssistanceViewModel(Page page, Policy policy, Insured insured, MyTravelApp.Models.Event assistanceEvent) : base(page)
+        public WorkmanAssistanceViewModel(Page page, Models.Policy policy, Insured insured, MyTravelApp.Models.Event assistanceEvent) : base(page)
         {
             SaveLabel = Resource("lbl_model_save");
             SaveIcon = "check.png";

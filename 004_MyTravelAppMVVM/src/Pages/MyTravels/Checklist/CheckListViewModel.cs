@@ -2,7 +2,6 @@ using System.Windows.Input;
 using Reply.Forms.Controls;
 using Reply.Forms.ViewModels;
 using Reply.Forms.Models;
-using Reply.Forms.Delegates;
 using MyTravelApp.MVVM.Pages.MyTravels;
 using MyTravelApp.Models;
 using MyTravelApp.Business;

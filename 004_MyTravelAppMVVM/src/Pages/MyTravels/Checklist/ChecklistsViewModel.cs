@@ -7,7 +7,6 @@ using Reply.Forms;
 using Reply.Forms.Controls;
 using Reply.Forms.ViewModels;
 using Reply.Forms.Models;
-using Reply.Forms.Delegates;
 using MyTravelApp.MVVM.Pages.MyTravels;
 using MyTravelApp.Models;
 using MyTravelApp.Business;
@@ -21,7 +20,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 	/// checklists are added, edited or deleted.
 	/// </summary>
 	public class ChecklistsViewModel: MyTravelViewModel {
-		private Travel travel;
+		private Models.Travel travel;
 		private List<CheckList> model;
 		private ObservableCollection<ImageButtonViewModel> checkLists;
 		private bool showHint;
@@ -56,7 +55,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 		/// <summary>
 		/// travel must not be null; its Description and ID are read here and in LoadData.
 		/// </summary>
-		public ChecklistsViewModel(Page page, Travel travel):base(page){
+		public ChecklistsViewModel(Page page, Models.Travel travel):base(page){
 			CheckListsPanelViewModel = new PanelViewModel (travel.Description, Resource ("lbl_travels_my_travels_checklist"));
 			HintPanelViewModel = new PanelViewModel (string.Empty, Resource ("lbl_travels_my_travels_checklist_hint_message"));
 

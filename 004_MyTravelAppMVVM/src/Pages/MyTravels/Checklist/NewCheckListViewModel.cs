@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Reply.Forms.Controls;
 using Reply.Forms.ViewModels;
 using Reply.Forms.Models;
-using Reply.Forms.Delegates;
 using MyTravelApp.MVVM.Pages.MyTravels;
 using MyTravelApp.Models;
 using MyTravelApp.Business;

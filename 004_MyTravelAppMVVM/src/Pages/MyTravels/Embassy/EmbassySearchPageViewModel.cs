@@ -49,7 +49,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
         /// <summary>
         /// The travel argument is not stored or read here.
         /// </summary>
-        public EmbassySearchPageViewModel (Page page, Travel travel) : base (page) {
+        public EmbassySearchPageViewModel (Page page, Models.Travel travel) : base (page) {
 
 			this.FontFamily = Configuration.Get().FontFamily;
 

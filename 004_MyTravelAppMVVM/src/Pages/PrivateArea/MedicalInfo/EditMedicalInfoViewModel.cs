@@ -4,12 +4,10 @@ using System.Threading.Tasks;
 using MyTravelApp.Models;
 using MyTravelApp.Business;
 using Xamarin.Forms;
-using MyTravelApp.MVVM.Controls.FormValidationRules;
 using Reply.Forms.Result;
 using System.Collections.ObjectModel;
 using Reply.Forms.Controls;
 using Reply.Forms;
-using Reply.Forms.Validation;
 
 namespace MyTravelApp.MVVM.Pages.PrivateArea.MedicalInfo
 {

@@ -1,21 +1,14 @@
 using Reply.Forms;
-using Reply.Forms.ViewPresenters;
 using Reply.Forms.ViewModels;
 using Reply.Forms.Models;
 using Xamarin.Forms;
 using System;
-using Reply.Forms.GoogleMaps;
 using MyTravelApp.Models;
-using Reply.Forms.Configurations;
-using Reply.Forms.Adapters;
-using Reply.Forms.Exceptions;
 using System.Collections.ObjectModel;
 using Reply.Forms.Controls;
 using MyTravelApp.Business;
-using MyTravelApp.Models.Requests;
 using System.Collections.Generic;
 using Reply.Forms.Events;
-using Reply.Forms.Collections;
 using System.Linq;
 using Reply.Forms.Result;
 using System.Threading.Tasks;
@@ -341,49 +334,6 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MedicalInfo
             {
                 await DoUndo();
             });
-        }
-    }
-
-    /// <summary>
-    /// Form for editing an existing entry; validates, copies fields, then updates through
-    /// PrivateAreaBusiness.
-    /// </summary>
-    public class EditMedicalInfoViewModel : MedicalInfoFormViewModel
-    {
-        public EditMedicalInfoViewModel(Page page, MyTravelApp.Models.MedicalInfo model) : base(page, model)
-        {
-            MedicalInfoPanelViewModel.Label = Resource("lbl_private_my_medical_info_edit_section");
-        }
-
-        public override async Task DoSave(MyTravelApp.Models.MedicalInfo medicalInfo)
-        {
-            var validation = Validate();
-
-            if (validation.Valid)
-            {
-                await base.DoSave(medicalInfo);
-
-                var privateAreaBusiness = new PrivateAreaBusiness();
-
-                var saved = await privateAreaBusiness.UpdateMedicalInfo(medicalInfo);
-                
-                // A null result from the update counts as a failure: the form stays open with the
-                // error alert so the user can retry.
-                if (saved != null)
-                {
-                    setResult(saved);
-
-                    await Page.Navigation.PopAsync();
-                }
-                else
-                {
-                    await Page.DisplayAlert(Resource("lbl_dialog_error_title"), Resource("lbl_travels_location_save_error"), Resource("lbl_dialog_error_confirm"));
-                }
-            }
-            else
-            {
-                await DisplayDefaultValidationError(validation);
-            }
         }
     }
 

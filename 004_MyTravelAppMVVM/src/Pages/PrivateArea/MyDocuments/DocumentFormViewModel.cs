@@ -5,15 +5,12 @@ using Reply.Forms;
 using MyTravelApp.Models;
 using MyTravelApp.Business;
 using Reply.Forms.ViewModels;
-using MyTravels.TypeConverters;
 using Reply.Forms.Events;
 using Reply.Forms.Attributes;
 using XLabs.Platform.Services.Media;
 using Reply.Forms.Controls;
 using Xamarin.Forms;
-using Image = Reply.Forms.Controls.Image;
 using System.IO;
-using XLabs.Forms.Controls;
 using XLabs.Platform.Services;
 
 

@@ -10,15 +10,10 @@ using Reply.Forms.ViewModels;
 using Reply.Forms.Events;
 using Reply.Forms.Models;
 using XLabs.Platform.Services;
-using XLabs.Platform.Device;
-using TinyMessenger;
 using Reply.Forms.Result;
-using MyTravels.TypeConverters;
-using XLabs.Forms.Services;
 using System.Collections.ObjectModel;
 
 using XLabs;
-using RestSharp.Portable;
 
 namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
 {

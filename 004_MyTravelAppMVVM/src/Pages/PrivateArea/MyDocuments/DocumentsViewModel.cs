@@ -11,13 +11,9 @@ using Reply.Forms.ViewModels;
 using Reply.Forms.Events;
 using Reply.Forms.Models;
 using XLabs.Platform.Services;
-using XLabs.Platform.Device;
-using TinyMessenger;
 using Reply.Forms.Result;
 using System.Collections.Generic;
-using MyTravels.TypeConverters;
 using System.Threading.Tasks;
-using XLabs.Forms.Services;
 using System.Collections.ObjectModel;
 
 

@@ -6,7 +6,6 @@ using Reply.Forms.Result;
 using Xamarin.Forms;
 using MyTravelApp.Models;
 using MyTravelApp.Business;
-using Reply.Forms.Validation;
 using Reply.Forms;
 using System.Collections.ObjectModel;
 using Reply.Forms.Controls;

@@ -1,10 +1,8 @@
 using System;
 using MyTravelApp.Models;
-using Reply.Forms.Views;
 using Reply.Forms;
 using Reply.Forms.ViewModels;
 using Xamarin.Forms;
-using MyTravelApp.MVVM.Controls.FormValidationRules;
 using MyTravelApp.Business;
 using Reply.Forms.Controls;
 using System.IO;

@@ -10,12 +10,8 @@ using Reply.Forms.ViewModels;
 using Reply.Forms.Events;
 using Reply.Forms.Models;
 using XLabs.Platform.Services;
-using XLabs.Platform.Device;
-using TinyMessenger;
 using Reply.Forms.Result;
-using MyTravels.TypeConverters;
 using System.Threading.Tasks;
-using XLabs.Forms.Services;
 
 namespace MyTravelApp.MVVM.Pages.PrivateArea.MyVaccinations
 {

@@ -1,6 +1,5 @@
 using MyTravelApp.Business;
 using MyTravelApp.Models;
-using Reply.Forms.BaseControls;
 using Reply.Forms.Models;
 using System;
 using System.Threading.Tasks;

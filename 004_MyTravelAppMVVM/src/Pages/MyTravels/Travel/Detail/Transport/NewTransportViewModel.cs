@@ -1,11 +1,9 @@
 using MyTravelApp.Business;
-using MyTravelApp.Resources;
 using Reply.Forms.Models;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
 using Model = MyTravelApp.Models;
-using Reply.Forms.Resources;
 
 namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 {

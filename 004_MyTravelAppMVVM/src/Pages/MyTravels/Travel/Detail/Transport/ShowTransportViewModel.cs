@@ -1,13 +1,11 @@
 using MyTravelApp.Business;
 using MyTravelApp.Models;
-using MyTravelApp.Resources;
 using Reply.Forms.Controls;
 using Reply.Forms.Models;
 using Reply.Forms.ViewModels;
 using System;
 using Xamarin.Forms;
 using XLabs.Ioc;
-using Reply.Forms.Resources;
 
 namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 {

@@ -1,14 +1,11 @@
 using MyTravelApp.Business;
-using MyTravelApp.Resources;
 using Reply.Forms.Controls;
 using Reply.Forms.Models;
-using Reply.Forms.Validations;
 using Reply.Forms.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
 using Model = MyTravelApp.Models;
-using Reply.Forms.Resources;
 
 namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 {

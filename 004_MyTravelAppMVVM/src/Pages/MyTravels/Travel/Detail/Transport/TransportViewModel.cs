@@ -1,9 +1,7 @@
 using MyTravelApp.Models;
-using MyTravelApp.Resources;
 using Reply.Forms.Controls;
 using Reply.Forms.Models;
 using Reply.Forms.ViewModels;
-using Reply.Forms.Resources;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Command = System.Windows.Input.ICommand;

@@ -1,6 +1,5 @@
 using MyTravelApp.Business;
 using MyTravelApp.Models;
-using MyTravelApp.Resources;
 using Reply.Forms.Controls;
 using Reply.Forms.Models;
 using Reply.Forms.ViewModels;
@@ -12,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 using XLabs.Ioc;
-using Reply.Forms.Resources;
 
 namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 {

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.Disclaimer
+{
+	public partial class DisclaimerView : MyTravelContentPage
+	{
+		public DisclaimerView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.Main
+{
+	public partial class MainPageAppView : MainPageView
+	{
+		public MainPageAppView()
+		{
+			InitializeComponent();
+		}
+	}
+}

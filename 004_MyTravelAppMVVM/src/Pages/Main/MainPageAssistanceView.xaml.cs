@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.Main
+{
+	public partial class MainPageAssistanceView : MainPageView
+	{
+		public MainPageAssistanceView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Notification
+{
+	public partial class ShowNotificationView : MyTravelToolbarPage
+	{
+		public ShowNotificationView()
+		{
+			InitializeComponent();
+		}
+	}
+}

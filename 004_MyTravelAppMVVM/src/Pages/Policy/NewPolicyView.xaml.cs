@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.Policy
+{
+	public partial class NewPolicyView : MyTravelToolbarPage
+	{
+		public NewPolicyView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.User
+{
+	public partial class PrivacyConditionView : MyTravelContentPage
+	{
+		public PrivacyConditionView()
+		{
+			InitializeComponent();
+		}
+	}
+}
