@@ -16,6 +16,7 @@ namespace MyTravelApp.Tests
 	public sealed class InsurerServicesFixture : IDisposable
 	{
 		readonly Process server;
+		public readonly string Url;
 
 		public InsurerServicesFixture()
 		{
@@ -26,7 +27,7 @@ namespace MyTravelApp.Tests
 			listener.Start();
 			var port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
-			var url = "http://127.0.0.1:" + port;
+			var url = Url = "http://127.0.0.1:" + port;
 
 			// tests/MyTravelApp.Tests/bin/CONFIG/TFM -> stubs/InsurerServices/bin/CONFIG/TFM
 			var bin = new DirectoryInfo(AppContext.BaseDirectory);
