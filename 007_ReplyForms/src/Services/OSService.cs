@@ -41,9 +41,11 @@ namespace Reply.Forms.Services
         }
 
         /// <summary>
-        /// Does nothing here and does not forward to the platform service.
+        /// Forwards to the platform service, which closes the app.
         /// </summary>
         public void Exit()
-        {}
+        {
+            _platformService.Exit();
+        }
     }
 }
