@@ -45,21 +45,21 @@ namespace MyTravelApp.Tests
 		{
 			var policies = new PolicyBusiness();
 			await new UserBusiness().RegisterOrGetExisting(NewUser(Guid.NewGuid() + "@example.org"));
-			foreach (var old in policies.DataContext.Policies.Where(x => x.Number == "TRV-000123").ToList())
+			foreach (var old in policies.DataContext.Policies.Where(x => x.Number == "1000123").ToList())
 				await policies.RemovePolicyAsync(old);
 			Assert.Equal("lbl_dialog_error_policy_not_found_msg", (await policies.RegisterPolicy(PolicyOf("TRV-999"))).ErrorKey);
 
-			var policy = (await policies.RegisterPolicy(PolicyOf("TRV-000123"))).Result;
-			Assert.Equal("2", Assert.Single((await policies.GetPolicies()).Result, x => x.Number == "TRV-000123").ProductID);
-			Assert.Equal(new[] { "Mario", "Anna" }, (await policies.GetInsuredByPolicy("TRV-000123")).Result.Select(x => x.Name));
-			Assert.Equal(new[] { "ASS01", "BAG01" }, (await policies.GetWarrantiesByPolicy("TRV-000123")).Result.Select(x => x.Code));
-			Assert.Equal(new[] { "4", "F", "1" }, (await policies.GetEventsByPolicy("TRV-000123")).Result.Select(x => x.IDEvento));
+			var policy = (await policies.RegisterPolicy(PolicyOf("1000123"))).Result;
+			Assert.Equal("2", Assert.Single((await policies.GetPolicies()).Result, x => x.Number == "1000123").ProductID);
+			Assert.Equal(new[] { "Mario", "Anna" }, (await policies.GetInsuredByPolicy("1000123")).Result.Select(x => x.Name));
+			Assert.Equal(new[] { "ASS01", "BAG01" }, (await policies.GetWarrantiesByPolicy("1000123")).Result.Select(x => x.Code));
+			Assert.Equal(new[] { "4", "F", "1" }, (await policies.GetEventsByPolicy("1000123")).Result.Select(x => x.IDEvento));
 
 			await policies.RemovePolicyAsync(policy);
-			Assert.DoesNotContain((await policies.GetPolicies()).Result, x => x.Number == "TRV-000123");
-			Assert.IsType<NoInsuredException>((await policies.GetInsuredByPolicy("TRV-000123")).Error);
-			Assert.IsType<NoWarrantyException>((await policies.GetWarrantiesByPolicy("TRV-000123")).Error);
-			Assert.Empty((await policies.GetEventsByPolicy("TRV-000123")).Result);
+			Assert.DoesNotContain((await policies.GetPolicies()).Result, x => x.Number == "1000123");
+			Assert.IsType<NoInsuredException>((await policies.GetInsuredByPolicy("1000123")).Error);
+			Assert.IsType<NoWarrantyException>((await policies.GetWarrantiesByPolicy("1000123")).Error);
+			Assert.Empty((await policies.GetEventsByPolicy("1000123")).Result);
 		}
 
 		[Fact]
@@ -229,11 +229,11 @@ namespace MyTravelApp.Tests
 		public async Task AssistanceRequestStoresTheDossierOfTheService()
 		{
 			var assistance = new AssistanceBusiness();
-			var dossier = (await assistance.CreateRequest(new AssistanceRequest { FileType = "AUTO", IDProduct = "2", IDEvent = "4", Surname = "Rossi", Name = "Anna", Policy = "TRV-000123",
+			var dossier = (await assistance.CreateRequest(new AssistanceRequest { FileType = "AUTO", IDProduct = "2", IDEvent = "4", Surname = "Rossi", Name = "Anna", Policy = "1000123",
 				Country = "test", Town = assistance.GetTownByDevice("Milano 20100", Reply.Forms.Models.OS.Types.Android), Address = "Via Roma 1", LicensePlate = "AB123CD",
 				Event = DateTime.Now, JourneyStart = DateTime.Now, JourneyEnd = DateTime.Now })).Result;
 			var stored = assistance.DataContext.AssistanceDossiers.Where(x => x.File == dossier.File).Single();
-			Assert.Equal(("Anna", "TRV-000123"), (stored.CustomerName, stored.Policy));
+			Assert.Equal(("Anna", "1000123"), (stored.CustomerName, stored.Policy));
 		}
 
 		[Fact]
