@@ -111,7 +111,7 @@ namespace PhoneHost
 					Act(c, "CheckBox: " + (c.IsChecked ? "[x]" : "[ ]") + disabled);
 					break;
 				case Button b:
-					Act(b, "Button: " + b.Text + disabled);
+					Act(b, "Button: " + (string.IsNullOrEmpty(b.Text) && b.ImageSource is FileImageSource icon ? "(" + icon.File + ")" : b.Text) + disabled);
 					break;
 				case Image i when i.Source != null && !(i.Source is FileImageSource):
 					Phone.Print("Image: (picture)");

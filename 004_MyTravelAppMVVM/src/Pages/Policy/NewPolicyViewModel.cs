@@ -111,7 +111,7 @@ namespace MyTravelApp.MVVM.Pages.Policy
                         // The details page is pushed before this page is removed, so the stack
                         // never lacks a page and Back skips the form.
                         var page = new ShowPolicyView();
-                        page.BindingContext = new ShowPolicyViewModel(Page, resultRegisterPolicy.Result);
+                        page.BindingContext = new ShowPolicyViewModel(page, resultRegisterPolicy.Result);
                         await Page.Navigation.PushAsync(page);
                         Page.Navigation.RemovePage(Page);
                     }
