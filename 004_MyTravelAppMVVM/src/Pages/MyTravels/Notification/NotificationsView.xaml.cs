@@ -1,0 +1,11 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Notification
+{
+	public partial class NotificationsView : MyTravelContentPage
+	{
+		public NotificationsView()
+		{
+			InitializeComponent();
+			BindingContext = new NotificationsViewModel(this);
+		}
+	}
+}

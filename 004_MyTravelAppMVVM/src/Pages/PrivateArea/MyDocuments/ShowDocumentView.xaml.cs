@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
+{
+	public partial class ShowDocumentView : MyTravelToolbarPage
+	{
+		public ShowDocumentView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.PrivateArea.MyVaccinations
+{
+	public partial class ShowMyVaccinationView : MyTravelToolbarPage
+	{
+		public ShowMyVaccinationView()
+		{
+			InitializeComponent();
+		}
+	}
+}
