@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading;
 using Reply.Forms.Services;
 using Reply.Forms.ViewModels;
 using Xamarin.Forms;
@@ -8,7 +9,8 @@ namespace Reply.Forms.Controls
 {
     /// <summary>
     /// A titled image with a button that picks a photo through the platform media picker: the
-    /// photo is shown in Image and its content kept in Bytes.
+    /// photo is shown in Image and its content kept in Bytes. A photo handed in stays in Bytes
+    /// until another is picked.
     /// </summary>
     public class ImageInputPanelViewModel : ControlViewModel
     {
@@ -20,6 +22,16 @@ namespace Reply.Forms.Controls
             this.image = image;
             this.PickLabel = pickLabel;
             this.IsEnabled = isEnabled;
+            var stream = image as StreamImageSource;
+            if (stream != null)
+            {
+                using (Stream source = stream.Stream(CancellationToken.None).Result)
+                using (var bytes = new MemoryStream())
+                {
+                    source.CopyTo(bytes);
+                    this.Bytes = bytes.ToArray();
+                }
+            }
             this.Pick = new CommandViewModel(async () =>
             {
                 MediaFile file = await new MediaPickerService().SelectPhotoAsync(new CameraMediaStorageOptions());
