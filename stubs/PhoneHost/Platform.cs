@@ -49,11 +49,19 @@ namespace PhoneHost
 					action();
 					quiet.Restart();
 				}
-				else if (httpInFlight > 0 || ThreadPool.PendingWorkItemCount > 0)
+				else if (httpInFlight > 0 || ThreadPool.PendingWorkItemCount > 0 || Working())
 					quiet.Restart();
 				else if (quiet.ElapsedMilliseconds > 150)
 					return;
 			}
+		}
+
+		/// <summary>True while a thread of the pool runs work (a service client being built, a query).</summary>
+		static bool Working()
+		{
+			ThreadPool.GetAvailableThreads(out var available, out _);
+			ThreadPool.GetMaxThreads(out var max, out _);
+			return available < max;
 		}
 
 		class Observer<T> : IObserver<T>
