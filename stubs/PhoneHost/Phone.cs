@@ -101,7 +101,7 @@ namespace PhoneHost
 					else
 						screen.Do(line.Trim());
 				}
-				catch (Exception e) when (e is FormatException || e is ArgumentException)
+				catch (Exception e) when (e is FormatException || e is ArgumentException || e is InvalidCastException)
 				{
 					Print("(not understood: " + e.Message + ")");
 				}
