@@ -151,7 +151,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
                 Policies,
                 this.Policy,
                 true,
-                (PickerItemViewModel v) => { LoadInsured(v.ID); }
+                (PickerItemViewModel v) => { Policy = v; LoadInsured(v.ID); }
             );
 
             InsuredSelectViewModel = new SelectInputPanelViewModel(

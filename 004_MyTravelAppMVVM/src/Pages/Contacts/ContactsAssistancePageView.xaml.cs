@@ -1,0 +1,11 @@
+namespace MyTravelApp.MVVM.Pages.Contacts
+{
+	public partial class ContactsAssistancePageView : MyTravelContentPage
+	{
+		public ContactsAssistancePageView()
+		{
+			InitializeComponent();
+			BindingContext = new ContactsPageViewModel(this);
+		}
+	}
+}
