@@ -32,19 +32,20 @@ namespace MyTravelApp.Tests
 		{
 			var data = PhoneRunner.NewDataFolder();
 			var output = PhoneRunner.Run(server, data, Then(PhoneRunner.WithPolicy, "back", "tap 4", "pick 2 1", "tap 3",
-				"type 2 AB123CD", "tap 5", "yes", "type 3 +39 333 1234567", "type 4 Flat tyre", "tap 5", "yes", "yes"));
+				"type 2 AB123CD", "tap 5", "yes", "type 3 +39 333 1234567", "type 4 Flat tyre", "tap 5", "yes", "yes",
+				"tap 5", "tap 7", "tap 1"));
 			Assert.Contains("Picker Insured person: Rossi Anna", output);
 			Assert.Contains("Milano 20121", output);
 			Assert.Contains("Entry (Address): 45.46420 N 9.19000 E", output);
 			Assert.Contains("== ALERT: Missing fields", output);
 			var file = Regex.Match(output, @"We will call you at \+39 333 1234567\. Your assistance file is (D\d+)\.").Groups[1].Value;
 			Assert.NotEmpty(file);
-			Assert.StartsWith("== MainPageAssistanceView", output.Substring(output.LastIndexOf("== ")));
+			// Home, then Private area, Notifications: the dossier's notification opens.
+			Assert.Contains("Assistance requested. File number: " + file, output.Substring(output.LastIndexOf("== ShowNotificationView")));
 
-			// The Notifications page comes with the private area: the stored rows are read from the phone's file.
+			// The dossier has no page: it is read from the phone's file.
 			using var db = new SQLite.SQLiteConnection(Path.Combine(data, "data.sqlite3"));
 			Assert.Equal("Anna", db.ExecuteScalar<string>("select CustomerName from AssistanceDossier where File = ?", file));
-			Assert.Equal("Assistance requested. File number: " + file, db.ExecuteScalar<string>("select Message from Notification where NotificationTypeID = ?", (int)NotificationType.DOSSIER));
 		}
 
 		[Fact]
