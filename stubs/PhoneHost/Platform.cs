@@ -38,21 +38,30 @@ namespace PhoneHost
 		public override void Send(SendOrPostCallback d, object state) => d(state);
 		public void Post(Action a) => queue.Add(a);
 
-		/// <summary>Runs the posted work until nothing has come for a while and nothing is on its way.</summary>
+		/// <summary>Runs the posted work until nothing has come for a while, nothing is on its way and no other thread works.</summary>
 		public void RunUntilIdle()
 		{
 			var quiet = Stopwatch.StartNew();
+			var cpu = Process.GetCurrentProcess().TotalProcessorTime;
 			while (true)
 			{
 				if (queue.TryTake(out var action, 20))
 				{
 					action();
 					quiet.Restart();
+					cpu = Process.GetCurrentProcess().TotalProcessorTime;
 				}
 				else if (httpInFlight > 0 || ThreadPool.PendingWorkItemCount > 0)
 					quiet.Restart();
 				else if (quiet.ElapsedMilliseconds > 150)
-					return;
+				{
+					// A thread still at work (the first service call sets up its channel before it sends) keeps the phone busy.
+					var used = Process.GetCurrentProcess().TotalProcessorTime;
+					if ((used - cpu).TotalMilliseconds < 20)
+						return;
+					cpu = used;
+					quiet.Restart();
+				}
 			}
 		}
 
