@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
+{
+	public partial class ChecklistsView : MyTravelToolbarPage
+	{
+		public ChecklistsView()
+		{
+			InitializeComponent();
+		}
+	}
+}

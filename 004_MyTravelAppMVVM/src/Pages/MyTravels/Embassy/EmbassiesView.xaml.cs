@@ -1,0 +1,11 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
+{
+	public partial class EmbassiesView : MyTravelContentPage
+	{
+		public EmbassiesView()
+		{
+			InitializeComponent();
+			BindingContext = new EmbassySearchPageViewModel(this, null);
+		}
+	}
+}

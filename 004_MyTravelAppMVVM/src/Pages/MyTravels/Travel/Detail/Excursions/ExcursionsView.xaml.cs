@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursions
+{
+	public partial class ExcursionsView : MyTravelToolbarPage
+	{
+		public ExcursionsView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
+{
+	public partial class ShowTravelView : MyTravelToolbarPage
+	{
+		public ShowTravelView()
+		{
+			InitializeComponent();
+		}
+	}
+}
