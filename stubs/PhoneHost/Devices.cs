@@ -28,7 +28,7 @@ namespace PhoneHost
 
 	class LocaleService : ILocaleService
 	{
-		public string GetCurrent() => "en-GB";
+		public string GetCurrent() => Phone.Locale;
 	}
 
 	class LoggingService : ILoggingService

@@ -18,6 +18,7 @@ namespace PhoneHost
 		public static string DataFolder = "data";
 		public static string Imei = "356938035643809";
 		public static string PhoneNumber = "+390200000000";
+		public static string Locale = "it-IT";
 		static TextWriter output = Console.Out;
 
 		public static void Print(string line) => output.WriteLine(line);
@@ -57,6 +58,8 @@ namespace PhoneHost
 				return i >= 0 && i + 1 < args.Length ? args[i + 1] : otherwise;
 			}
 			Imei = Option("--imei", Imei);
+			Locale = Option("--locale", Locale);
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo(Locale);
 			var gps = Option("--gps", "45.4642,9.19").Split(',');
 			Geolocator.MoveTo(double.Parse(gps[0], CultureInfo.InvariantCulture), double.Parse(gps[1], CultureInfo.InvariantCulture));
 			PhoneNumber = Option("--phone", PhoneNumber);
