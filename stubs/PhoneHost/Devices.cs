@@ -120,7 +120,7 @@ namespace PhoneHost
 				("Milano 20121", "Italia", 45.4642, 9.19), ("Roma 00184", "Italia", 41.8933, 12.4829), ("Napoli 80133", "Italia", 40.8518, 14.2681),
 				("Torino 10121", "Italia", 45.0703, 7.6869), ("Firenze 50122", "Italia", 43.7696, 11.2558), ("Paris 75001", "France", 48.8566, 2.3522) };
 			var town = towns.OrderBy(t => Math.Pow(t.Item3 - p.Latitude, 2) + Math.Pow(t.Item4 - p.Longitude, 2)).First();
-			return Task.FromResult<IEnumerable<string>>(new[] { $"{p.Latitude:F5} N {p.Longitude:F5} E\n{town.Item1}\n{town.Item2}" });
+			return Task.FromResult<IEnumerable<string>>(new[] { FormattableString.Invariant($"{p.Latitude:F5} N {p.Longitude:F5} E\n{town.Item1}\n{town.Item2}") });
 		}
 	}
 

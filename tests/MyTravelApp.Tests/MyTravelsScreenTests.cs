@@ -15,8 +15,7 @@ namespace MyTravelApp.Tests
 		string[] Run(params string[] commands)
 		{
 			var prefix = PhoneRunner.WithPolicy.Concat(new[] { "back", "tap 7" }).ToArray();
-			var output = PhoneRunner.Run(server, PhoneRunner.NewDataFolder(), prefix.Concat(commands).ToArray());
-			return output.Split("\n> ").Skip(prefix.Length).ToArray();
+			return PhoneRunner.Screens(server, prefix.Concat(commands).ToArray()).Skip(prefix.Length).ToArray();
 		}
 
 		/// <summary>A new travel to the country at that index of the stand-in's nations, opened.</summary>

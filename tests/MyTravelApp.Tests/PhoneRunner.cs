@@ -35,6 +35,10 @@ namespace MyTravelApp.Tests
 			return output;
 		}
 
+		/// <summary>Runs on a fresh phone; item 0 is the first screen, item k the line of command k and what it showed.</summary>
+		public static string[] Screens(InsurerServicesFixture server, params string[] commands) =>
+			Run(server, NewDataFolder(), commands).Split("\n> ");
+
 		public static string NewDataFolder() => Directory.CreateTempSubdirectory("mytravel-phone-").FullName;
 	}
 }

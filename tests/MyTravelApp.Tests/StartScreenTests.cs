@@ -14,7 +14,7 @@ namespace MyTravelApp.Tests
 		/// <summary>Runs the commands on a fresh phone; the result's [k] is what the screen showed after command k.</summary>
 		string[] Run(params string[] commands)
 		{
-			var screens = PhoneRunner.Run(server, PhoneRunner.NewDataFolder(), commands).Split("\n> ");
+			var screens = PhoneRunner.Screens(server, commands);
 			Assert.Equal(commands.Length + 1, screens.Length);
 			return screens.Skip(1).Select(s => s.Substring(s.IndexOf('\n') + 1)).ToArray();
 		}
