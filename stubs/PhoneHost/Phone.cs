@@ -1,53 +1,31 @@
-// Stand-in for the Android phone: does on this machine what 006's MainActivity.OnCreate does, then
-// reads one command a line (see README) and prints the screen after each.
+// Stand-in for the Android phone: sets the device up from its options, installs and launches the app
+// (006's launcher activity) through stubs/Android, then reads one command a line (see README) and
+// prints the screen after each.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
+using System.Reflection;
 using System.Threading;
+using Android;
 using MyTravelApp.Models;
-using Reply.Forms.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using XLabs.Platform.Services.Geolocation;
+using XLabs.Platform.Services.Media;
 
 namespace PhoneHost
 {
 	public static class Phone
 	{
-		public static string DataFolder = "data";
-		public static string Imei = "356938035643809";
-		public static string PhoneNumber = "+390200000000";
-		public static string Locale = "it-IT";
-		static TextWriter output = Console.Out;
+		public static void Print(string line) => Handset.Print(line);
 
-		public static void Print(string line) => output.WriteLine(line);
-
-		public static void Exit()
-		{
-			Print("(the app has ended)");
-			output.Flush();
-			Environment.Exit(0);
-		}
-
-		/// <summary>Forms init and the platform services; the app's data go in dataFolder.</summary>
+		/// <summary>The app installed on a phone whose files folder is dataFolder.</summary>
 		public static void Init(string dataFolder)
 		{
-			DataFolder = Path.GetFullPath(dataFolder);
-			Directory.CreateDirectory(DataFolder);
-			Device.PlatformServices = new PlatformServices();
-			Device.Info = new PhoneInfo();
-			DependencyService.Register<ISystemResourcesProvider, SystemResources>();
-			DependencyService.Register<IOSService, OSService>();
-			DependencyService.Register<ISQLiteService, SQLiteService>();
-			DependencyService.Register<ILocaleService, LocaleService>();
-			DependencyService.Register<ILoggingService, LoggingService>();
-			DependencyService.Register<INotificationService, NotificationService>();
-			DependencyService.Register<IGoogleAnalyticsService, GoogleAnalyticsService>();
-			DependencyService.Register<IDialerService, DialerService>();
-			DependencyService.Register<XLabs.Platform.Services.Geolocation.IGeolocator, Geolocator>();
-			DependencyService.Register<XLabs.Platform.Services.Media.IMediaPicker, MediaPicker>();
-			Xamarin.Forms.Maps.Geocoder.AddressesForPosition = Geolocator.Addresses;
+			Handset.FilesDir = Path.GetFullPath(dataFolder);
+			Directory.CreateDirectory(Handset.FilesDir);
+			Handset.Install(Assembly.Load("MyTravelAssistance.Droid"));
 		}
 
 		public static int Main(string[] args)
@@ -57,12 +35,12 @@ namespace PhoneHost
 				var i = Array.IndexOf(args, name);
 				return i >= 0 && i + 1 < args.Length ? args[i + 1] : otherwise;
 			}
-			Imei = Option("--imei", Imei);
-			Locale = Option("--locale", Locale);
-			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo(Locale);
+			Handset.Imei = Option("--imei", Handset.Imei);
+			Handset.Locale = Option("--locale", Handset.Locale);
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo(Handset.Locale);
 			var gps = Option("--gps", "45.4642,9.19").Split(',');
 			Geolocator.MoveTo(double.Parse(gps[0], CultureInfo.InvariantCulture), double.Parse(gps[1], CultureInfo.InvariantCulture));
-			PhoneNumber = Option("--phone", PhoneNumber);
+			Handset.LineNumber = Option("--phone", Handset.LineNumber);
 			Init(Option("--data", "data"));
 			var server = Option("--server", "http://127.0.0.1:5080");
 			Configuration.Get().ElmeliaAssistanceUrl = server + "/Services.svc";
@@ -77,8 +55,8 @@ namespace PhoneHost
 			var alerts = new Queue<object>();
 			MessagingCenter.Subscribe<Page, AlertArguments>(alerts, Page.AlertSignalName, (p, a) => alerts.Enqueue(a));
 			MessagingCenter.Subscribe<Page, ActionSheetArguments>(alerts, Page.ActionSheetSignalName, (p, a) => alerts.Enqueue(a));
-			var app = new MyTravelApp.MVVM.App();
-			var screen = new Screen(app);
+			Handset.Launch();
+			var screen = new Screen(Application.Current);
 			while (true)
 			{
 				do MainThread.Current.RunUntilIdle(); while (screen.Sync());
@@ -86,6 +64,8 @@ namespace PhoneHost
 					Screen.PrintAlert(alerts.Peek());
 				else if (MediaPicker.Asked != null)
 					Print("== CHOOSE A PHOTO: type the path of a file (anything else: none)");
+				else if (!Handset.Foreground)
+					Print("== (the phone's home screen: the app is in the background)");
 				else
 					screen.Print();
 				var line = input.ReadLine();

@@ -151,22 +151,23 @@ namespace PhoneHost
 					((DatePicker)Target()).Date = DateTime.ParseExact(words[2], "yyyy-MM-dd", CultureInfo.InvariantCulture);
 					break;
 				case "back":
-					// MainActivity.OnBackPressed: pop a page, or leave the app on the first one.
-					if (app.MainPage?.Navigation.NavigationStack.Count > 1)
-						app.MainPage.Navigation.PopAsync();
-					else
-						Phone.Exit();
+					Android.Handset.Back();
+					break;
+				case "home":
+					Android.Handset.Home();
+					break;
+				case "open":
+					Android.Handset.Open();
 					break;
 				case "push":
-					// MyIntentService, app in the foreground: the notification goes to the app.
 					var parts = line.Substring(5).Split('|', 2);
-					new Reply.Forms.Services.NotificationService().AddNotification(new Reply.Forms.Models.Notification(parts[0], parts.Length > 1 ? parts[1] : "", DateTime.Now));
+					Android.Handset.Push(parts[0], parts.Length > 1 ? parts[1] : "");
 					break;
 				case "gps":
-					Geolocator.MoveTo(double.Parse(words[1], CultureInfo.InvariantCulture), double.Parse(words[2], CultureInfo.InvariantCulture));
+					XLabs.Platform.Services.Geolocation.Geolocator.MoveTo(double.Parse(words[1], CultureInfo.InvariantCulture), double.Parse(words[2], CultureInfo.InvariantCulture));
 					break;
 				default:
-					throw new FormatException("tap N, type N TEXT, pick N INDEX, date N YYYY-MM-DD, back, push TITLE|MESSAGE, gps LAT LON, quit");
+					throw new FormatException("tap N, type N TEXT, pick N INDEX, date N YYYY-MM-DD, back, home, open, push TITLE|MESSAGE, gps LAT LON, quit");
 			}
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for SQLite.Net-PCL (SQLite.Net, SQLite.Net.Interop, SQLite.Net.Attributes):
+// Stand-in for SQLite.Net-PCL (SQLite.Net, SQLite.Net.Interop, SQLite.Net.Attributes, the Android platform):
 // only the members the code calls, handed on to sqlite-net-pcl.
 // PrimaryKey and AutoIncrement are not declared here: sqlite-net-pcl knows them only by their exact
 // type, so the models project aliases SQLite.PrimaryKeyAttribute and SQLite.AutoIncrementAttribute.
@@ -19,10 +19,13 @@ namespace SQLite.Net.Interop
 	{
 		public string Errmsg16 (SQLitePCL.sqlite3 db) => SQLite.SQLite3.GetErrmsg (db);
 	}
+}
 
-	public class SQLitePlatform : ISQLitePlatform
+namespace SQLite.Net.Platform.XamarinAndroid
+{
+	public class SQLitePlatformAndroid : Interop.ISQLitePlatform
 	{
-		public ISQLiteApi SQLiteApi { get; } = new SQLiteApi ();
+		public Interop.ISQLiteApi SQLiteApi { get; } = new Interop.SQLiteApi ();
 	}
 }
 

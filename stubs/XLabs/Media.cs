@@ -1,5 +1,5 @@
-// Stand-in for XLabs.Platform.Services.Media (not served): the media picker interface that the
-// platform implements (here PhoneHost) and the file and option types it uses.
+// Stand-in for XLabs.Platform.Services.Media (not served): the media picker interface, the file and
+// option types it uses, and the Android MediaPicker that MainActivity registers, on the phone's gallery.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -55,5 +55,34 @@ namespace XLabs.Platform.Services.Media
         Task<MediaFile> TakePhotoAsync(CameraMediaStorageOptions options);
         Task<MediaFile> SelectVideoAsync(VideoMediaStorageOptions options);
         Task<MediaFile> TakeVideoAsync(VideoMediaStorageOptions options);
+    }
+
+    /// <summary>The phone's gallery: the person names a file when the app asks for a photo.</summary>
+    public class MediaPicker : IMediaPicker
+    {
+        public static TaskCompletionSource<MediaFile> Asked;
+        public bool IsCameraAvailable => false;
+        public bool IsPhotosSupported => true;
+        public bool IsVideosSupported => false;
+        public EventHandler<MediaPickerErrorArgs> OnError { get; set; }
+        public EventHandler<MediaPickerArgs> OnMediaSelected { get; set; }
+
+        public Task<MediaFile> SelectPhotoAsync(CameraMediaStorageOptions options)
+        {
+            Asked = new TaskCompletionSource<MediaFile>();
+            return Asked.Task;
+        }
+
+        public Task<MediaFile> TakePhotoAsync(CameraMediaStorageOptions options) => SelectPhotoAsync(options);
+        public Task<MediaFile> SelectVideoAsync(VideoMediaStorageOptions options) => Task.FromResult<MediaFile>(null);
+        public Task<MediaFile> TakeVideoAsync(VideoMediaStorageOptions options) => Task.FromResult<MediaFile>(null);
+
+        /// <summary>Answers the question with a file's path, or anything else for none.</summary>
+        public static void Answer(string path)
+        {
+            var asked = Asked;
+            Asked = null;
+            asked.SetResult(File.Exists(path) ? new MediaFile(path, () => File.OpenRead(path)) : null);
+        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Forms.Maps (not served): the map, pin and position types the code uses, and a
-// Geocoder whose reverse lookup asks the function that the platform (here PhoneHost) sets.
+// Geocoder whose reverse lookup asks the function that the platform (Xamarin.FormsMaps.Init) sets.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using MyTravelApp.Data;
 using MyTravelApp.Models;
-using SQLite.Net.Interop;
+using SQLite.Net.Platform.XamarinAndroid;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,7 +15,7 @@ namespace MyTravelApp.Tests
 	{
 		// DataContext keeps one static connection: the first context opened in the run decides the file.
 		static DataContext Context() =>
-			new DataContext(new SQLitePlatform(), Path.Combine(Path.GetTempPath(), "mytravel-tests-" + Environment.ProcessId + ".sqlite3"));
+			new DataContext(new SQLitePlatformAndroid(), Path.Combine(Path.GetTempPath(), "mytravel-tests-" + Environment.ProcessId + ".sqlite3"));
 
 		[Fact]
 		public void ContextCreatesItsTables()

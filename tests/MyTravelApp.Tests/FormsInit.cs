@@ -14,6 +14,7 @@ namespace MyTravelApp.Tests
 				return;
 			done = true;
 			PhoneHost.Phone.Init(Path.Combine(Path.GetTempPath(), "mytravel-tests-" + Environment.ProcessId + "-" + Guid.NewGuid().ToString("N")));
+			Xamarin.Forms.Forms.Init(Android.App.Application.Context, null);
 		}
 	}
 

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -66,6 +67,25 @@ namespace MyTravelApp.Tests
 			Assert.StartsWith("== NewPolicyView", screens[i + 7]);
 			Assert.StartsWith("== ShowNotificationView", screens[i + 9]);
 			Assert.Contains("Flights may be late", screens[i + 9]);
+		}
+
+		[Fact]
+		public void APushInTheBackgroundGoesToTheTrayAndOpensOnTheNotificationPage()
+		{
+			var screens = Run(PhoneRunner.Registered.Concat(new[] { "back", "home", "push Strike|Trains stop at 9", "open" }).ToArray());
+			Assert.StartsWith("== (the phone's home screen", screens[^3]);
+			Assert.StartsWith("(in the tray: Strike / Trains stop at 9)", screens[^2]);
+			Assert.StartsWith("== ShowNotificationView", screens[^1]);
+			Assert.Contains("Trains stop at 9", screens[^1]);
+		}
+
+		[Fact]
+		public void RegistrationSendsThePushRegistrationWithTheProfile()
+		{
+			var data = PhoneRunner.NewDataFolder();
+			PhoneRunner.Run(server, data, PhoneRunner.Registered);
+			using var db = new SQLite.SQLiteConnection(Path.Combine(data, "data.sqlite3"));
+			Assert.StartsWith("APA91", db.ExecuteScalar<string>("select Token from User"));
 		}
 	}
 }

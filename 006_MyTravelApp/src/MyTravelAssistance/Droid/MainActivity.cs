@@ -5,7 +5,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 
 using XLabs.Forms;
 
@@ -23,8 +22,6 @@ using Reply.Forms.Models;
 using Reply.Forms.Services;
 
 using Reply.Forms.Droid.Services;
-using Reply.Forms.Droid.Renderers;
-using Xamarin.Forms.Maps.Android;
 
 
 using SQLite.Net.Platform.XamarinAndroid;
@@ -32,7 +29,7 @@ using SQLite.Net;
 
 namespace MyTravelAssistance.Droid
 {
-    [Activity(Theme = "@style/Theme.MyTravel", Label = "MyTravelAssistance", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
+    [Activity(Theme = "@style/Theme.MyTravel", Label = "MyTravelAssistance", MainLauncher = true, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
 	public class MainActivity : XFormsApplicationDroid
 	{
 		Xamarin.Forms.Application app;
@@ -104,7 +101,7 @@ namespace MyTravelAssistance.Droid
             DependencyService.Register<IGeolocator, Geolocator>();
             DependencyService.Register<IMediaPicker, MediaPicker>();
 
-            GoogleAnalyticsService.GetGASInstance(MyTravelApp.Models.Configuration.Get().TrackingIDGoogleAnalytics, MyTravelApp.Models.Configuration.Get().AppName, MyTravelApp.Models.Configuration.Get().Version).Initialize_NativeGAS(this);
+            Reply.Forms.Droid.Services.GoogleAnalyticsService.GetGASInstance(MyTravelApp.Models.Configuration.Get().TrackingIDGoogleAnalytics, MyTravelApp.Models.Configuration.Get().AppName, MyTravelApp.Models.Configuration.Get().Version).Initialize_NativeGAS(this);
             AndroidEnvironment.UnhandledExceptionRaiser += HandleAndroidException;
 		}
 

@@ -1,16 +1,19 @@
-// Stand-in for the Android phone: the part of Xamarin.Forms' Android platform that the shared code
-// needs (platform services, the main thread and its queue, knowing when the app is idle).
+// Stand-in for Xamarin.Forms' Android platform (Forms.Init, FormsApplicationActivity), XLabs.Forms'
+// XFormsApplicationDroid and Xamarin.Forms.Maps' Android init with the device's geocoder; and the
+// phone's main thread with its queue, knowing when the app is idle.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
-namespace PhoneHost
+namespace Android
 {
 	/// <summary>The phone's main thread: everything the app posts to it runs in the command loop.</summary>
 	public class MainThread : SynchronizationContext
@@ -47,7 +50,7 @@ namespace PhoneHost
 			{
 				if (queue.TryTake(out var action, 20))
 				{
-					action();
+					try { action(); } catch (Exception e) when (Android.Runtime.AndroidEnvironment.Raise(e)) { }
 					quiet.Restart();
 					cpu = Process.GetCurrentProcess().TotalProcessorTime;
 				}
@@ -82,6 +85,29 @@ namespace PhoneHost
 			public void OnError(Exception error) { }
 		}
 	}
+}
+
+namespace Xamarin.Forms
+{
+	public static class Forms
+	{
+		public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
+		{
+			Device.PlatformServices = new Platform.Android.PlatformServices();
+			Device.Info = new Platform.Android.PhoneInfo();
+			DependencyService.Register<ISystemResourcesProvider, Platform.Android.SystemResources>();
+		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+	using MainThread = global::Android.MainThread;
+
+	public class FormsApplicationActivity : global::Android.App.Activity
+	{
+		public void LoadApplication(Application application) => Application.Current = application;
+	}
 
 	class PlatformServices : IPlatformServices
 	{
@@ -97,10 +123,10 @@ namespace PhoneHost
 		public Color GetNamedColor(string name) => Color.Default;
 		public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(null);
 		public IIsolatedStorageFile GetUserStoreForApplication() => null;
-		public void OpenUriAction(Uri uri) => Phone.Print("(opened " + uri + ")");
+		public void OpenUriAction(Uri uri) => global::Android.Handset.Print("(opened " + uri + ")");
 		public void StartTimer(TimeSpan interval, Func<bool> callback) =>
 			Task.Delay(interval).ContinueWith(_ => MainThread.Current.Post(() => { if (callback()) StartTimer(interval, callback); }));
-		public void QuitApplication() => Phone.Exit();
+		public void QuitApplication() => global::Android.Handset.End();
 		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 20));
 	}
 
@@ -114,5 +140,32 @@ namespace PhoneHost
 	class SystemResources : ISystemResourcesProvider
 	{
 		public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+	}
+}
+
+namespace XLabs.Forms
+{
+	public class XFormsApplicationDroid : Xamarin.Forms.Platform.Android.FormsApplicationActivity
+	{
+	}
+}
+
+namespace Xamarin
+{
+	using Xamarin.Forms.Maps;
+
+	public static class FormsMaps
+	{
+		public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle) => Geocoder.AddressesForPosition = Addresses;
+
+		/// <summary>The device's reverse geocoding, worded as Android's: the point as the street line, then the nearest town of a small gazetteer with its code, then the country.</summary>
+		static Task<IEnumerable<string>> Addresses(Position p)
+		{
+			var towns = new[] {
+				("Milano 20121", "Italia", 45.4642, 9.19), ("Roma 00184", "Italia", 41.8933, 12.4829), ("Napoli 80133", "Italia", 40.8518, 14.2681),
+				("Torino 10121", "Italia", 45.0703, 7.6869), ("Firenze 50122", "Italia", 43.7696, 11.2558), ("Paris 75001", "France", 48.8566, 2.3522) };
+			var town = towns.OrderBy(t => Math.Pow(t.Item3 - p.Latitude, 2) + Math.Pow(t.Item4 - p.Longitude, 2)).First();
+			return Task.FromResult<IEnumerable<string>>(new[] { FormattableString.Invariant($"{p.Latitude:F5} N {p.Longitude:F5} E\n{town.Item1}\n{town.Item2}") });
+		}
 	}
 }
