@@ -49,25 +49,25 @@ namespace MyTravelApp.Business
             switch (osTypes)
             {
                 case Reply.Forms.Models.OS.Types.iOS:
-                    // Leading digits go to group 1 and the rest to group 2, e.g. "20100 Milano"
-                    // gives " Milano" with its space kept.
+                    // Leading digits go to group 1 and the rest, trimmed, is the town, e.g.
+                    // "20100 Milano" gives "Milano".
                     regex = new Regex("(\\d*)(.*)", RegexOptions.Singleline);
                     var match = regex.Match(address);
                     if (match.Success && match.Groups.Count > 2)
                     {
-                        town = match.Groups[2].Value;
+                        town = match.Groups[2].Value.Trim();
                     }
 
                     break;
                 case Reply.Forms.Models.OS.Types.Android:
 
-                    // Text before the first digit run is the town, e.g. "Milano 20100" gives
-                    // "Milano " with the trailing space.
+                    // Text before the first digit run, trimmed, is the town, e.g. "Milano 20100"
+                    // gives "Milano".
                     regex = new Regex(@"(\D*)(\d*)", RegexOptions.Singleline);
                     match = regex.Match(address);
                     if (match.Success && match.Groups.Count > 2)
                     {
-                        town = match.Groups[1].Value;
+                        town = match.Groups[1].Value.Trim();
                     }
                     break;
             }

@@ -85,6 +85,7 @@ namespace InsurerServices
 				data.Dossiers.Add(new XElement("dossier", unity.Elements(),
 					new[] { "FyleType", "IDProduct", "IDEvent", "MobilePhone", "Phone", "EventDate", "EventCountry", "EventProvince", "EventTown", "EventLocation", "EventStreet", "LicencePlate", "ChassisNumber", "Remark", "AdditionalRemarks", "CoverBegin", "CoverEnd", "JourneyStartDate", "JourneyEndDate" }
 						.Select(x => new XElement(x, param(x)))));
+				Console.Error.WriteLine("dossier {0}: town \"{1}\", country \"{2}\"", unity.Element("IDFile").Value, param("EventTown"), param("EventCountry"));
 				return Answer("OK", "Command executed", name, unity);
 			}
 		}

@@ -40,6 +40,7 @@ namespace MyTravelApp.Tests
 			Assert.Contains("== ALERT: Missing fields", output);
 			var file = Regex.Match(output, @"We will call you at \+39 333 1234567\. Your assistance file is (D\d+)\.").Groups[1].Value;
 			Assert.NotEmpty(file);
+			Assert.Contains("dossier " + file + ": town \"Milano\", country \"Italia\"", server.Log);
 			// Home, then Private area, Notifications: the dossier's notification opens.
 			Assert.Contains("Assistance requested. File number: " + file, output.Substring(output.LastIndexOf("== ShowNotificationView")));
 
@@ -59,6 +60,8 @@ namespace MyTravelApp.Tests
 			Assert.Contains("We will call you at 0212345678. Your assistance file is D", output);
 			Assert.Contains("[2] Entry (Phone number): 055 1234", output);
 			Assert.Contains("We will call you at 055 1234. Your assistance file is D", output);
+			foreach (Match file in Regex.Matches(output, @"Your assistance file is (D\d+)\."))
+				Assert.Contains("dossier " + file.Groups[1].Value + ": town \"Roma\", country \"Italia\"", server.Log);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -12,11 +13,13 @@ namespace MyTravelApp.Tests
 	/// <summary>
 	/// Starts the stand-in for the insurer's services (stubs/InsurerServices, built with the tests) on a free
 	/// 127.0.0.1 port, points both service addresses of Configuration.Get() at it, and stops it at the end.
+	/// Its error output (a line for each dossier it stores) is kept in Log.
 	/// </summary>
 	public sealed class InsurerServicesFixture : IDisposable
 	{
 		readonly Process server;
 		public readonly string Url;
+		public readonly List<string> Log = new List<string>();
 
 		public InsurerServicesFixture()
 		{
@@ -32,7 +35,9 @@ namespace MyTravelApp.Tests
 			// tests/MyTravelApp.Tests/bin/CONFIG/TFM -> stubs/InsurerServices/bin/CONFIG/TFM
 			var bin = new DirectoryInfo(AppContext.BaseDirectory);
 			var dll = Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "stubs", "InsurerServices", "bin", bin.Parent.Name, bin.Name, "InsurerServices.dll");
-			server = Process.Start("dotnet", new[] { dll, "--urls", url, "--Logging:LogLevel:Default", "Warning" });
+			server = Process.Start(new ProcessStartInfo("dotnet", new[] { dll, "--urls", url, "--Logging:LogLevel:Default", "Warning" }) { RedirectStandardError = true });
+			server.ErrorDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); };
+			server.BeginErrorReadLine();
 			for (var i = 0; ; i++)
 			{
 				try { new TcpClient("127.0.0.1", port).Dispose(); break; }

@@ -16,13 +16,16 @@ namespace MyTravelApp.Tests
 		/// <summary>Then the policy 1000123 added: its page is shown.</summary>
 		public static readonly string[] WithPolicy = Registered.Concat(new[] { "type 1 1000123", "type 2 Mario", "type 3 Rossi", "tap 4" }).ToArray();
 
-		public static string Run(InsurerServicesFixture server, string data, params string[] commands)
+		public static string Run(InsurerServicesFixture server, string data, params string[] commands) => Run(server.Url, data, commands);
+
+		/// <summary>The same against the server at url (one where nothing listens stands for a stopped server).</summary>
+		public static string Run(string url, string data, params string[] commands)
 		{
 			// tests/MyTravelApp.Tests/bin/CONFIG/TFM -> stubs/PhoneHost/bin/CONFIG/TFM
 			var bin = new DirectoryInfo(System.AppContext.BaseDirectory);
 			var dll = Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "stubs", "PhoneHost", "bin", bin.Parent.Name, bin.Name, "PhoneHost.dll");
 			var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-			foreach (var a in new[] { dll, "--data", data, "--server", server.Url })
+			foreach (var a in new[] { dll, "--data", data, "--server", url })
 				start.ArgumentList.Add(a);
 			using var phone = Process.Start(start);
 			phone.ErrorDataReceived += (s, e) => { };

@@ -43,6 +43,9 @@ namespace MyTravelApp.Tests
 			// Back on the home page the assistance tile is enabled; back there leaves the app.
 			Assert.Contains("[4] Button: Request assistance\n", screens[15]);
 			Assert.StartsWith("(the app has ended)", screens[16]);
+			// With the server stopped (nothing listens on port 9) the alert tells it in words.
+			Assert.Contains("== ALERT: Error\nThe service could not be reached. Please try again later.",
+				PhoneRunner.Run("http://127.0.0.1:9", PhoneRunner.NewDataFolder(), PhoneRunner.Registered));
 		}
 
 		[Fact]

@@ -171,7 +171,7 @@ namespace MyTravelApp.MVVM.Pages.User
                 else
                 {
                     // Error message
-                    await Page.DisplayAlert(Resource("lbl_dialog_error_title"), currentUser.ErrorKey, Resource("lbl_dialog_error_confirm"));
+                    await Page.DisplayAlert(Resource("lbl_dialog_error_title"), Resource(currentUser.ErrorKey), Resource("lbl_dialog_error_confirm"));
 
 					//// GA logging
 					new GoogleAnalyticsService().Track_App_Exception (Resource(currentUser.ErrorKey), false);

@@ -252,6 +252,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
                     // The second line is turned into a town through AssistanceBusiness, which is
                     // also given the platform type.
                     Town = bsn.GetTownByDevice(m.Groups[2].Value, CurrentPlatform.Type);
+                    Country = m.Groups[3].Value;
                     AddressPanelViewModel.Text = Address;
                 }
             }
@@ -297,7 +298,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
                         Policy = policy.Number,
                         Address = this.AddressPanelViewModel.Text,
                         Town = this.Town,
-                        Country = "test",
+                        Country = this.Country,
                         LicensePlate = String.Empty,
                         Event = DateTime.Now,
                         JourneyStart = DateTime.Now,

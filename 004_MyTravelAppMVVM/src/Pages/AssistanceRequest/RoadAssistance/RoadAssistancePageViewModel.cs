@@ -243,7 +243,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
 
                     // With an input such as "Street 1\n20100 Town\nCountry", group 1 is the street
                     // and group 2 is the locality line. Results with fewer than three lines leave
-                    // Address and Town unchanged.
+                    // Address, Town and Country unchanged.
                     Match match = Regex.Match(fullAddress, @"(.*)\n(.*)\n(.*)", RegexOptions.Singleline);
 
 
@@ -253,6 +253,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
                         // The locality line is turned into a town according to the platform,
                         // because each device's geocoder formats this line differently.
                         this.Town = bsn.GetTownByDevice(match.Groups[2].Value, CurrentPlatform.Type);
+                        this.Country = match.Groups[3].Value;
                         this.AddressPanelViewModel.Text = this.Address;
                     }
                 }
@@ -294,7 +295,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
                         Policy = this.policy.Number,
                         Address = this.AddressPanelViewModel.Text,
                         Town = this.Town,
-                        Country = "test",
+                        Country = this.Country,
                         LicensePlate = this.RegistrationPlateTextViewModel.Text,
                         Event = DateTime.Now,
                         JourneyStart = DateTime.Now,

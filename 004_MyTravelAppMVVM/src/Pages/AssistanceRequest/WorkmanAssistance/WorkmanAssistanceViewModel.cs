@@ -242,7 +242,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
             var possibleAddresses = await new Geocoder().GetAddressesForPositionAsync(myPin.Position);
             string fullAddress = string.Empty;
             // When no address is found, the pin still moves to the new position, but it has no
-            // label and the previous Address and Town are kept.
+            // label and the previous Address, Town and Country are kept.
             if (possibleAddresses != null && possibleAddresses.Count() > 0)
             {
                 fullAddress = possibleAddresses.FirstOrDefault();
@@ -264,6 +264,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
                     // The locality line is interpreted per platform, because its layout depends on
                     // the device's geocoder.
                     this.Town = bsn.GetTownByDevice(match.Groups[2].Value,CurrentPlatform.Type);
+                    this.Country = match.Groups[3].Value;
                     this.AddressPanelViewModel.Text = this.Address;
                 }
             }
@@ -304,7 +305,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
                         Policy = this.policy.Number,
                         Address = this.AddressPanelViewModel.Text,
                         Town = this.Town,
-                        Country = "test",
+                        Country = this.Country,
                         LicensePlate = string.Empty,
                         Event = DateTime.Now,
                         JourneyStart = DateTime.Now,
