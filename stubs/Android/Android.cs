@@ -52,7 +52,7 @@ namespace Android.OS
 		Partial = 1
 	}
 
-	/// <summary>The device never sleeps, so a wake lock only counts.</summary>
+	/// <summary>The device never sleeps, so a wake lock does nothing.</summary>
 	public class PowerManager : Java.Lang.Object
 	{
 		public static PowerManager FromContext(Android.Content.Context context) => new PowerManager();
@@ -60,9 +60,8 @@ namespace Android.OS
 
 		public class WakeLock : Java.Lang.Object
 		{
-			int held;
-			public void Acquire() => held++;
-			public void Release() => held--;
+			public void Acquire() { }
+			public void Release() { }
 		}
 	}
 
@@ -195,11 +194,10 @@ namespace Android.Content
 		/// <summary>The class of the activity, service or receiver the intent names.</summary>
 		public Type Component { get; private set; }
 		public ICollection<string> Categories { get; } = new List<string>();
-		public ActivityFlags Flags { get; private set; }
 
 		public Intent AddCategory(string category) { Categories.Add(category); return this; }
 		public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
-		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+		public Intent SetFlags(ActivityFlags flags) => this;
 		public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
 		public Intent PutExtra(string name, bool value) { extras[name] = value; return this; }
 		public string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
