@@ -216,10 +216,13 @@ namespace MyTravelApp.Business
             // The lookup methods contain no await, so their tasks are already complete when Result
             // is read.
             var insured = GetInsuredByPolicy(policy.Number);
-            foreach (var i in insured.Result.Result)
+            if (insured.Result.Result != null)
             {
+                foreach (var i in insured.Result.Result)
+                {
 
-                await DataContext.Insureds.DeleteAsync(i);
+                    await DataContext.Insureds.DeleteAsync(i);
+                }
             }
 
             var events = GetEventsByPolicy(policy.Number);

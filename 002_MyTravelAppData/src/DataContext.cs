@@ -146,10 +146,11 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						// Reads the last SQLite error text from the shared connection. Because the
+						// Reads the last SQLite error text from the shared connection, or the
+						// exception's own message when the connection never opened. Because the
 						// connection is shared, the text may belong to another instance's most
 						// recent call.
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						// Error and ErrorMessage are overwritten by each later failure and are
 						// never cleared. A non-null value only means some step failed at some
 						// point.
@@ -172,7 +173,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -192,7 +193,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -213,7 +214,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -233,7 +234,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -255,7 +256,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -276,7 +277,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -298,7 +299,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -324,7 +325,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -345,7 +346,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -366,7 +367,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -387,7 +388,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -408,7 +409,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -429,7 +430,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -450,7 +451,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -471,7 +472,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -492,7 +493,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -513,7 +514,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -534,7 +535,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -561,7 +562,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -586,7 +587,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -607,7 +608,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -628,7 +629,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -649,7 +650,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -670,7 +671,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -691,7 +692,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -715,7 +716,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -736,7 +737,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -757,7 +758,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}
@@ -778,7 +779,7 @@ namespace MyTravelApp.Data
 					}
 					catch (Exception ex)
 					{
-						ErrorMessage = platform.SQLiteApi.Errmsg16(connection.Handle);
+						ErrorMessage = connection == null ? ex.Message : platform.SQLiteApi.Errmsg16(connection.Handle);
 						Error = ex;
 					}
 				}

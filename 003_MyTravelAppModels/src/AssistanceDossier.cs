@@ -37,6 +37,8 @@ namespace MyTravelApp.Models
         [XmlElement ("PolicyNumber")]
         public string Policy { get; set; }
 
+        static readonly System.Random random = new System.Random ();
+
         /// <summary>
         /// Builds a dossier from a request without calling the service. The customer and file ids
         /// are random non-negative ints, so they can repeat.
@@ -46,9 +48,9 @@ namespace MyTravelApp.Models
             return new AssistanceDossier {
                 CustomerName = assistanceRequest.Name,
                 CustomerSurname = assistanceRequest.Surname,
-                IDCustomer = new System.Random ().Next ().ToString (),
+                IDCustomer = random.Next ().ToString (),
                 Date = assistanceRequest.Event.ToString (),
-                File = new System.Random ().Next ().ToString (),
+                File = random.Next ().ToString (),
                 Policy = assistanceRequest.Policy,
             };
         }

@@ -110,14 +110,14 @@ namespace MyTravelApp.Models
         }
 
         /// <summary>
-        /// The only set that uses the production URL and keeps certificate validation on.
+        /// The only set that uses the production URLs, over HTTPS, and keeps certificate validation on.
         /// </summary>
         static Configuration Production ()
         {
             return new Configuration {
                 Version = "2.1",
-                ElmeliaAssistanceUrl = "http://services.insurer.example/Services.svc",
-                AreaPersonaleUrl = "http://serviceapp.example/AreaPersonaleProxy.svc",
+                ElmeliaAssistanceUrl = "https://services.insurer.example/Services.svc",
+                AreaPersonaleUrl = "https://serviceapp.example/AreaPersonaleProxy.svc",
                 MockServices = false,
                 MockGeoLocation = false,
                 SkipCertificateValidation = false,

@@ -25,7 +25,7 @@ namespace MyTravelApp.Models
             });
 
             list.Add (new DocumentType {
-                ID = 1,
+                ID = 2,
                 Description = "Mock document 2",
             });
 

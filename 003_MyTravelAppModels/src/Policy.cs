@@ -66,6 +66,7 @@ namespace MyTravelApp.Models
                 Ends = p.Ends,
                 Starts = p.Starts,
                 State = p.State,
+                ramo_prodotto = p.ramo_prodotto,
                 desc_ramo_prodotto = p.desc_ramo_prodotto,
                 ProductID = p.ProductID
             };

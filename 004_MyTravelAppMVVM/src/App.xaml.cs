@@ -46,7 +46,7 @@ namespace MyTravelApp.MVVM
 		    }
 		    else
 		    {
-		        // If resolving or building the main page throws, MainPage stays unset.
+		        // If resolving or building the main page throws, the error is thrown on.
 		        try
 		        {
 		            var mainPage = XLabs.Ioc.Resolver.Resolve<Pages.Main.MainPageView>();
@@ -56,6 +56,7 @@ namespace MyTravelApp.MVVM
 		        catch (Exception e)
 		        {
 		            e.ToString();
+		            throw;
 		        }
 		    }
 		}

@@ -47,12 +47,12 @@ namespace MyTravelApp.Services
                         }).ToList()));
                 };
 
-                // LastUpdate is the current time rather than the lastUpdated argument, so the
-                // server is always asked about changes relative to now.
+                // Passing the caller's lastUpdated lets the service answer Cached when nothing
+                // changed since then.
                 var request = new TipoDocumentoInDto()
                 {
                     Token = Configuration.Get().APIKey, 
-                    LastUpdate = DateTime.Now,
+                    LastUpdate = lastUpdated,
                     Cached = forceCache,
                 };
 

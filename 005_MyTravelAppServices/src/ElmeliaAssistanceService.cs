@@ -171,7 +171,17 @@ namespace MyTravelApp.Services
                             return;
                         }
 
-                        var assistanceDossier = ElmeliaAssistanceResponseUtil<AssistanceDossier>.ExtractAssistanceDossier(assistanceResponse.Result);
+                        AssistanceDossier assistanceDossier;
+                        try
+                        {
+                            assistanceDossier = ElmeliaAssistanceResponseUtil<AssistanceDossier>.ExtractAssistanceDossier(assistanceResponse.Result);
+                        }
+                        catch (Exception e)
+                        {
+                            // A reply with no dossier, or with more than one, ends as an error too.
+                            tcs.SetResult(new ServiceResult<AssistanceDossier>(e));
+                            return;
+                        }
 
                         tcs.SetResult(new ServiceResult<AssistanceDossier>(assistanceDossier));
                     };

@@ -60,6 +60,11 @@ namespace MyTravelApp.Tests
 			Assert.IsType<NoInsuredException>((await policies.GetInsuredByPolicy("1000123")).Error);
 			Assert.IsType<NoWarrantyException>((await policies.GetWarrantiesByPolicy("1000123")).Error);
 			Assert.Empty((await policies.GetEventsByPolicy("1000123")).Result);
+
+			// A policy with no insured persons stored is removed as well.
+			var bare = await policies.DataContext.Policies.AddAsync(new Policy { Number = "TRV-000" });
+			await policies.RemovePolicyAsync(bare);
+			Assert.DoesNotContain(policies.DataContext.Policies.ToList(), x => x.Number == "TRV-000");
 		}
 
 		[Fact]

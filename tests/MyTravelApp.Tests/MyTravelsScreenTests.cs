@@ -40,6 +40,9 @@ namespace MyTravelApp.Tests
 			Assert.Matches(@"Result\n2[.,]165\n", s[12]);
 			Assert.Matches(@"Result\n339[.,]0\n", s[13]);
 			Assert.Matches(@"Result\n339[.,]0\n", s[14]);
+			// A phone in English reads "1.5" as one and a half too.
+			Assert.Contains("Result\n1.624\n", PhoneRunner.Run(server.Url, PhoneRunner.NewDataFolder(), new[] { "--locale", "en-US" },
+				PhoneRunner.Registered.Concat(new[] { "back", "tap 7", "tap 6", "type 1 1.5" }).ToArray()));
 			Assert.Contains("Febbre gialla", s[16]);
 			Assert.DoesNotContain("Febbre gialla", s[17]);
 			Assert.Contains("Epatite A", s[17]);

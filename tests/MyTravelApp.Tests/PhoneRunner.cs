@@ -19,13 +19,16 @@ namespace MyTravelApp.Tests
 		public static string Run(InsurerServicesFixture server, string data, params string[] commands) => Run(server.Url, data, commands);
 
 		/// <summary>The same against the server at url (one where nothing listens stands for a stopped server).</summary>
-		public static string Run(string url, string data, params string[] commands)
+		public static string Run(string url, string data, params string[] commands) => Run(url, data, new string[0], commands);
+
+		/// <summary>The same with more of the phone's options, such as --locale en-US.</summary>
+		public static string Run(string url, string data, string[] options, params string[] commands)
 		{
 			// tests/MyTravelApp.Tests/bin/CONFIG/TFM -> stubs/PhoneHost/bin/CONFIG/TFM
 			var bin = new DirectoryInfo(System.AppContext.BaseDirectory);
 			var dll = Path.Combine(bin.Parent.Parent.Parent.Parent.Parent.FullName, "stubs", "PhoneHost", "bin", bin.Parent.Name, bin.Name, "PhoneHost.dll");
 			var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-			foreach (var a in new[] { dll, "--data", data, "--server", url })
+			foreach (var a in new[] { dll, "--data", data, "--server", url }.Concat(options))
 				start.ArgumentList.Add(a);
 			using var phone = Process.Start(start);
 			phone.ErrorDataReceived += (s, e) => { };

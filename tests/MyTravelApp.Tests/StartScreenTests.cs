@@ -75,11 +75,13 @@ namespace MyTravelApp.Tests
 		[Fact]
 		public void APushInTheBackgroundGoesToTheTrayAndOpensOnTheNotificationPage()
 		{
-			var screens = Run(PhoneRunner.Registered.Concat(new[] { "back", "home", "push Strike|Trains stop at 9", "open" }).ToArray());
-			Assert.StartsWith("== (the phone's home screen", screens[^3]);
-			Assert.StartsWith("(in the tray: Strike / Trains stop at 9)", screens[^2]);
-			Assert.StartsWith("== ShowNotificationView", screens[^1]);
-			Assert.Contains("Trains stop at 9", screens[^1]);
+			var screens = Run(PhoneRunner.Registered.Concat(new[] { "back", "home", "push Strike|Trains stop at 9", "open", "back", "home", "open" }).ToArray());
+			Assert.StartsWith("== (the phone's home screen", screens[^6]);
+			Assert.StartsWith("(in the tray: Strike / Trains stop at 9)", screens[^5]);
+			Assert.StartsWith("== ShowNotificationView", screens[^4]);
+			Assert.Contains("Trains stop at 9", screens[^4]);
+			// Opened again from its icon, the app doesn't take the notification a second time.
+			Assert.StartsWith("== MainPageAssistanceView", screens[^1]);
 		}
 
 		[Fact]

@@ -13,8 +13,7 @@ namespace Reply.Forms.Result
         }
         
         /// <summary>
-        /// Copies both values. If the source has no Error, Shield is called with null and throws a
-        /// NullReferenceException.
+        /// Copies both values. Shield is called only when the source holds an Error.
         /// </summary>
         public BaseResult(BaseResult<T> baseResult)
         {
@@ -23,7 +22,8 @@ namespace Reply.Forms.Result
 
             // The string Shield returns is discarded, so this call only matters through overrides
             // that have side effects.
-            Shield(Error);
+            if (Error != null)
+                Shield(Error);
         }
         
         /// <summary>

@@ -36,11 +36,11 @@ namespace Reply.Forms.Services
             {
                 if (this.PositionError != null)
                 {
-                    // The handler is read again inside the posted lambda. If it was removed in
-                    // between, this throws a NullReferenceException.
+                    // The handler is read again inside the posted lambda, and skipped if it was
+                    // removed in between.
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        PositionError(sender, e);
+                        PositionError?.Invoke(sender, e);
                     });
                 }
             }
@@ -54,7 +54,7 @@ namespace Reply.Forms.Services
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        PositionChanged(sender, e);
+                        PositionChanged?.Invoke(sender, e);
                     });
                 }
             }
@@ -160,8 +160,7 @@ namespace Reply.Forms.Services
         }
 
         /// <summary>
-        /// Stops listening only. The platform event handlers added in the constructor are never
-        /// removed.
+        /// Stops listening and removes the platform event handlers added in the constructor.
         /// </summary>
         public void Dispose()
         {
@@ -169,6 +168,8 @@ namespace Reply.Forms.Services
             {
                 StopListening();
             }
+            platformService.PositionChanged -= platformService_PositionChanged;
+            platformService.PositionError -= platformService_PositionError;
         }
     }
 }

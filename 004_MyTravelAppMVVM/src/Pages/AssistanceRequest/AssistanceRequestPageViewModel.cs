@@ -304,6 +304,11 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
             }
             else
             {
+                // The previous policy's insured persons are cleared, so none of them can be sent.
+                Insured = null;
+                SelectInsured = null;
+                InsuredSelectViewModel.Items = Insured;
+                InsuredSelectViewModel.SelectedItem = SelectInsured;
                 await Page.DisplayAlert(Resource("lbl_dialog_error_title"), Resource(insuredsBusiness.ErrorKey), Resource("lbl_dialog_error_confirm"));
                 new GoogleAnalyticsService().Track_App_Exception(Resource(insuredsBusiness.ErrorKey));
             }

@@ -207,9 +207,9 @@ namespace MyTravelApp.MVVM.Pages.Main {
 			// Not awaited; the policy check runs alongside the first-run checks below.
 			checkPolicies();
 
-			// Runs only on the first appearance: profile prompt or notification start, then expiry
-			// alerts.
-			if (appeared == 0) {                              
+			// Runs only on the first appearance, counted before the first await: profile prompt or
+			// notification start, then expiry alerts.
+			if (appeared++ == 0) {                              
 				var viewUser = await userBiz.GetExisting ();
 				if (viewUser.Result == null) {
 					var view = new NewUserView ();
@@ -252,7 +252,6 @@ namespace MyTravelApp.MVVM.Pages.Main {
 				}
 			}
             
-			appeared += 1;
 		}
 		#endregion
 		/// <summary>

@@ -964,7 +964,7 @@ namespace MyTravelApp.Services.ZALTEZA.MyTravelAppServices {
         
         private static System.ServiceModel.Channels.Binding GetBindingForEndpoint(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IAreaPersonaleProxy)) {
-                System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
+                System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding(MyTravelApp.Models.Configuration.Get().AreaPersonaleUrl.StartsWith("https:") ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
                 result.MaxBufferSize = int.MaxValue;
                 result.MaxReceivedMessageSize = 2147483647;
                 return result;

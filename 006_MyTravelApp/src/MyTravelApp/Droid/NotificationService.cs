@@ -50,7 +50,7 @@ namespace MyTravelApp.Droid
 					}
 					else if (intent.GetStringExtra("unregistered") != null)
 					{
-						Reply.Forms.Droid.Services.NotificationService.FailedToRegisterForRemoteNotifications(intent.GetStringExtra("error"));
+						Reply.Forms.Droid.Services.NotificationService.FailedToRegisterForRemoteNotifications(intent.GetStringExtra("unregistered"));
 					}
 					else if (registrationId != null)
 					{
@@ -83,10 +83,10 @@ namespace MyTravelApp.Droid
 						NotificationManager notificationManager = (NotificationManager)GetSystemService(Context.NotificationService);
 						global::Android.App.Notification notification = builder.Build();
 
+						notIntent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NoHistory | ActivityFlags.NewTask);
 						PendingIntent pendingIntent = PendingIntent.GetActivity(context, 0, notIntent, PendingIntentFlags.UpdateCurrent);
 						notification.SetLatestEventInfo(context, title, text, pendingIntent);
 
-						notIntent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NoHistory | ActivityFlags.NewTask);
 						notification.Flags |= NotificationFlags.AutoCancel;
 						notificationManager.Notify(0, notification);
 					}

@@ -37,8 +37,8 @@ namespace MyTravelAssistance.Droid
 		public static bool Foreground;
 
 		void HandleAndroidException(object sender, Android.Runtime.RaiseThrowableEventArgs e) {
-			e.Handled = true;
-			System.Console.Write ("HANDLED EXCEPTION");
+			e.Handled = false;
+			System.Console.Write ("UNHANDLED EXCEPTION " + e.Exception);
 		}
 
 		static void HandleExceptions(object sender, System.UnhandledExceptionEventArgs e) {
@@ -63,6 +63,7 @@ namespace MyTravelAssistance.Droid
 			if (Intent.GetBooleanExtra("notification", false))
 			{
 				new Reply.Forms.Services.NotificationService().AddNotification(new MyTravelApp.Models.Notification(Intent.GetStringExtra ("title"), Intent.GetStringExtra ("message"), System.DateTime.Now));
+				Intent.PutExtra("notification", false);
 			}
 		}
 
@@ -89,8 +90,9 @@ namespace MyTravelAssistance.Droid
 
             if (MyTravelApp.Models.Configuration.Get().SkipCertificateValidation)
             {
-                System.Net.ServicePointManager.ServerCertificateValidationCallback = delegate
-                     { return true; };
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                     errors == System.Net.Security.SslPolicyErrors.None
+                     || (sender is System.Net.HttpWebRequest request && (request.RequestUri.Host == new Uri(MyTravelApp.Models.Configuration.Get().ElmeliaAssistanceUrl).Host || request.RequestUri.Host == new Uri(MyTravelApp.Models.Configuration.Get().AreaPersonaleUrl).Host));
             }
 
             app = new MyTravelApp.MVVM.App();

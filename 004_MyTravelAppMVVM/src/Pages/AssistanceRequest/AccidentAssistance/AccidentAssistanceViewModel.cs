@@ -240,10 +240,9 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
                 myPin.Label = Resource("lbl_request_assistance_map_label_pin");
                 myPin.Address = first;
 
-                // The first geocoded address is split on line breaks; with Singleline the greedy
-                // groups match across lines, so with more than three lines the extra lines fall
-                // into the first group.
-                var m = new Regex(@"(.*)\n(.*)\n(.*)", RegexOptions.Singleline).Match(first);
+                // The first geocoded address is split on line breaks: the first two groups take one
+                // line each, and with Singleline the last group takes any further lines.
+                var m = new Regex(@"(.*?)\n(.*?)\n(.*)", RegexOptions.Singleline).Match(first);
                 // A successful match always holds four groups (the whole match plus three
                 // captures), so this check only passes when the regex matched.
                 if (m.Success && m.Groups.Count > 2)

@@ -244,7 +244,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
                     // With an input such as "Street 1\n20100 Town\nCountry", group 1 is the street
                     // and group 2 is the locality line. Results with fewer than three lines leave
                     // Address, Town and Country unchanged.
-                    Match match = Regex.Match(fullAddress, @"(.*)\n(.*)\n(.*)", RegexOptions.Singleline);
+                    Match match = Regex.Match(fullAddress, @"(.*?)\n(.*?)\n(.*)", RegexOptions.Singleline);
 
 
                     if (match.Success && match.Groups.Count > 2)

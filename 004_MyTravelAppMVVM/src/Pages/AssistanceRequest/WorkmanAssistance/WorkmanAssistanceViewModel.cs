@@ -255,7 +255,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
                 // "Street 1\n20100 Town\nCountry". In that case group 1 is the street and group 2
                 // is the locality line, which is passed on to GetTownByDevice. Singleline lets the
                 // last group span any further lines.
-                Match match = Regex.Match(fullAddress, @"(.*)\n(.*)\n(.*)", RegexOptions.Singleline);
+                Match match = Regex.Match(fullAddress, @"(.*?)\n(.*?)\n(.*)", RegexOptions.Singleline);
 
 
                 if (match.Success && match.Groups.Count > 2)

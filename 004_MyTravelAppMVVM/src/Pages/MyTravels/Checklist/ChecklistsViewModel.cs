@@ -21,8 +21,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 	/// </summary>
 	public class ChecklistsViewModel: MyTravelViewModel {
 		private Models.Travel travel;
-		private List<CheckList> model;
-		private ObservableCollection<ImageButtonViewModel> checkLists;
+		private List<CheckList> model = new List<CheckList>();
+		private ObservableCollection<ImageButtonViewModel> checkLists = new ObservableCollection<ImageButtonViewModel>();
 		private bool showHint;
 
 		public ICommand New { get; set; }
@@ -64,8 +64,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 			NewIcon = "add.png";
 
 			this.IsBusy = true;
-			// Not awaited, so New can be run before model is loaded; ModelCreated would then add
-			// to a null list.
+			// Not awaited, so New can be run before model is loaded; ModelCreated then adds to
+			// the empty lists.
 			LoadData ();
 
 			New = new CommandViewModel(async() => {

@@ -219,9 +219,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.CurrencyConverter
             if (this.Validate().Valid)
             {
                 decimal amount = 0;
-                // Dots become commas before parsing, so "1.5" is read under a culture that uses a
-                // comma decimal separator; if parsing fails the amount stays 0.
-                decimal.TryParse(this.AmountTextViewModel.Text.Replace(".", ","), out amount);
+                // Commas become dots and the text is read in the invariant culture, so "1,5" and
+                // "1.5" are both one and a half in any language; if parsing fails the amount stays 0.
+                decimal.TryParse(this.AmountTextViewModel.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out amount);
 
                 if (this.FromSelectViewModel.SelectedItem != null && this.ToSelectViewModel.SelectedItem != null)
                 {

@@ -95,9 +95,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
 		public async void LoadData(){
 			IsBusy = true;
 			var nationResult = await new MyTravelsBusiness().GetNations();
-			// Read before the null check below, so a null result throws here before that check is
-			// reached.
-			nations = nationResult.Result;
+			// A null result leaves the list null, as the null check below expects.
+			nations = nationResult?.Result;
 
 			if(nationResult!=null && nationResult.Error!=null){
 				DisplayError<Strings>("lbl_dialog_error_title", nationResult.ErrorKey,"lbl_dialog_error_confirm");
@@ -128,9 +127,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
 
 		private async Task LoadEmbassies(string nationId){
 			var businessModel = new MyTravelsBusiness ();
-            // Only the first call fetches missions; after that the cached result is reused,
-            // including a failed one with a null Result.
-            if (businessResultEmbassy == null) {
+            // Missions are fetched until a call succeeds; after that the cached result is reused.
+            if (businessResultEmbassy == null || businessResultEmbassy.Result == null) {
                 businessResultEmbassy = await businessModel.GetEmbassies();
                 embassyCollection = new List<MyTravelApp.Models.Embassy> ();
                 embassyCollection = businessResultEmbassy.Result != null ? businessResultEmbassy.Result.ToList () : new List<MyTravelApp.Models.Embassy> ();
@@ -164,8 +162,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
 		}
 
 		private async Task LoadDetailEmbassy(string embassyId){
-			// Runs on a pool thread, so the panel descriptions are set off the UI thread.
-			await Task.Run (() => {
+			// Runs on the main thread, so the bound panel descriptions change where the UI reads them.
+			await Device.InvokeOnMainThreadAsync (() => {
 				if (embassyCollection == null){
 					return;
 				}

@@ -88,8 +88,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
             this.IsBusy = true;
 			var result = await new MyTravelsBusiness().GetNations();
 
-			// Result is read before the null check below, so a null result would throw here.
-			this.nations = result.Result;
+			// A null result leaves the list null, as the null check below expects.
+			this.nations = result?.Result;
  
 			if (result != null && result.Error != null)
 			{

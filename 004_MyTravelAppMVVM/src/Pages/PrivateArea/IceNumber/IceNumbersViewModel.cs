@@ -20,10 +20,10 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.IceNumber
 	public class IceNumbersViewModel : MyTravelViewModel
 	{
 		/// <summary>
-		/// Source list behind IceNumbers; it stays null until LoadData finishes, and its items must
+		/// Source list behind IceNumbers; it stays empty until LoadData finishes, and its items must
 		/// match the buttons by ID for update and delete to work.
 		/// </summary>
-		List<UserIceNumber> model;
+		List<UserIceNumber> model = new List<UserIceNumber>();
 
 		/// <summary>
 		/// Command new
@@ -109,7 +109,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.IceNumber
 					// the edit and delete handlers look it up in both.
 					model.Add((UserIceNumber)args);
 					var icenumber = new ImageButtonViewModel("emergency_numbers_button.png", "elmelia_icon_right.png", ((UserIceNumber)args).ID, ((UserIceNumber)args).Description, new CommandViewModel (Show, ((UserIceNumber)args).ID));
-                    iceNumbers.Add(icenumber);
+                    iceNumbers?.Add(icenumber);
                     ShowHint = false;
 				};
 				await Page.Navigation.PushAsync(view);

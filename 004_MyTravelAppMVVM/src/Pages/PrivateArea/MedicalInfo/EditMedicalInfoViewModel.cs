@@ -22,9 +22,9 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MedicalInfo
         {
             MedicalInfoPanelViewModel.Label = Resource("lbl_private_my_medical_info_edit_section");
             
-            // Loads off the calling thread; IsBusy stays set for the whole load, so the form shows
-            // as busy until the picker is filled or the error shown.
-            Task.Run(async () =>
+            // Loads on the main thread after the constructor returns; IsBusy stays set for the
+            // whole load, so the form shows as busy until the picker is filled or the error shown.
+            Device.BeginInvokeOnMainThread(async () =>
             {
                 IsBusy = true;
                 BusinessResult<List<MedicalInfoType>> types = await new PrivateAreaBusiness().GetAllMedicalInfoTypes();

@@ -32,7 +32,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
 		/// Holds the documents behind the buttons; each button carries only an ID, and Show looks
 		/// the document up here by that ID.
 		/// </summary>
-		private List<Document> model;
+		private List<Document> model = new List<Document>();
 
 		#endregion model
 
@@ -50,7 +50,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
 
         public String Title { get; set; }
 
-		private ObservableCollection<ImageButtonViewModel> documents;
+		private ObservableCollection<ImageButtonViewModel> documents = new ObservableCollection<ImageButtonViewModel>();
 		public ObservableCollection<ImageButtonViewModel> Documents
 		{
 			get { return this.documents; }

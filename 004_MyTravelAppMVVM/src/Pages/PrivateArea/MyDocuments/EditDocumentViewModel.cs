@@ -26,9 +26,9 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
             DocumentTypeSelectViewModel.IsEnabled = false;
             DocumentPanelViewModel.Label = Resource("lbl_private_my_documents_edit_section");
 
-            // Types load off the calling thread so the constructor returns at once; the picker
+            // Types load on the main thread after the constructor returns; the picker
             // stays empty until the list arrives.
-            Task.Run(async () =>
+            Device.BeginInvokeOnMainThread(async () =>
             {
                 // Uses the full type list, not the user's list, so the document's current type is
                 // always found even when it is no longer offered for new documents.

@@ -136,9 +136,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Embassy
 		/// </summary>
 		private async Task LoadDetailEmbassy (string embassyId)
 		{
-			// The lookup and the Description assignments run on a thread-pool thread, not the
-			// calling one.
-			await Task.Run (() => {
+			// The lookup and the Description assignments run on the main thread, where the UI
+			// reads them.
+			await Device.InvokeOnMainThreadAsync (() => {
 				if (embassyCollection != null) {
 					// SingleOrDefault throws if two embassies share an ID. If nothing matches, the
 					// four panels are left unchanged.

@@ -21,8 +21,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursions
     /// </summary>
     internal class ExcursionsViewModel : MyTravelViewModel
     {
-        private List<MyTravelApp.Models.Excursion> model;
-        private ObservableCollection<ImageButtonViewModel> excursions;
+        private List<MyTravelApp.Models.Excursion> model = new List<MyTravelApp.Models.Excursion>();
+        private ObservableCollection<ImageButtonViewModel> excursions = new ObservableCollection<ImageButtonViewModel>();
         private bool showHint;
 
         public ICommand New { get; set; }
@@ -72,7 +72,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursions
             NewIcon = "add.png";
 
             // LoadData is async void, so the constructor returns before data arrives; Excursions
-            // stays null until the load finishes.
+            // stays empty until the load finishes.
             LoadData(travel.ID);
 
             // Opens an empty form; a created excursion is appended to both the model list and the

@@ -20,9 +20,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Hotel
     /// </summary>
     public class HotelsViewModel : MyTravelViewModel
     {
-        private List<MyTravelApp.Models.Hotel> model;
+        private List<MyTravelApp.Models.Hotel> model = new List<MyTravelApp.Models.Hotel>();
 
-        private ObservableCollection<ImageButtonViewModel> hotels;
+        private ObservableCollection<ImageButtonViewModel> hotels = new ObservableCollection<ImageButtonViewModel>();
         public ObservableCollection<ImageButtonViewModel> Hotels
         {
             get { return hotels; }
@@ -72,7 +72,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Hotel
             NewLabel = Resource("lbl_model_new");
             NewIcon = "add.png";
             // LoadData is async void, so the constructor returns before the list is filled and
-            // Hotels stays null until the load ends.
+            // Hotels stays empty until the load ends.
             LoadData(travel.ID);
 
             New = new CommandViewModel(async () =>

@@ -22,9 +22,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
         /// <summary>
         /// This list backs the buttons in Transports, and the two are kept in step by leg ID.
         /// </summary>
-        private List<Models.Transport> model;
+        private List<Models.Transport> model = new List<Models.Transport>();
 
-        private ObservableCollection<ImageButtonViewModel> transports;
+        private ObservableCollection<ImageButtonViewModel> transports = new ObservableCollection<ImageButtonViewModel>();
 
         public ICommand New { get; set; }
 
