@@ -228,7 +228,12 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
             var position = new Xamarin.Forms.Maps.Position(e.Position.Latitude, e.Position.Longitude);
             myPin.Position = position;
 
-            var possibleAddresses = await geocoder.GetAddressesForPositionAsync(myPin.Position);
+            System.Collections.Generic.IEnumerable<string> possibleAddresses = null;
+            try
+            {
+                possibleAddresses = await geocoder.GetAddressesForPositionAsync(myPin.Position);
+            }
+            catch (Exception) { }
             
             var first = string.Empty;
             // If the geocoder returns nothing, the address fields keep their previous values, but

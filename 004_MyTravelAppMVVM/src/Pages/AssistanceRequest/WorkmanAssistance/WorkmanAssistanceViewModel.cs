@@ -229,8 +229,8 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
         }
 
         /// <summary>
-        /// Async void event handler. An exception thrown by the geocoder is not caught here, unlike
-        /// the road-assistance version, so it escapes the handler.
+        /// Async void event handler. A failed reverse geocoding is treated as no address found, as
+        /// in the road-assistance version.
         /// </summary>
         private async void geoService_PositionChanged(object sender, PositionEventArgs e)
         {
@@ -239,7 +239,12 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
             myPin.Type = PinType.Place;
             Xamarin.Forms.Maps.Position position = new Xamarin.Forms.Maps.Position(e.Position.Latitude, e.Position.Longitude);
             myPin.Position = position;
-            var possibleAddresses = await new Geocoder().GetAddressesForPositionAsync(myPin.Position);
+            System.Collections.Generic.IEnumerable<string> possibleAddresses = null;
+            try
+            {
+                possibleAddresses = await new Geocoder().GetAddressesForPositionAsync(myPin.Position);
+            }
+            catch (Exception) { }
             string fullAddress = string.Empty;
             // When no address is found, the pin still moves to the new position, but it has no
             // label and the previous Address, Town and Country are kept.
