@@ -21,7 +21,6 @@ namespace MyTravelApp.Business
             }
             this.Error = result.Error;
             this.ErrorKey = Shield(this.Error);
-            return;
         }
 
         public BusinessResult(BaseResult<T> result) : base(result)
@@ -33,7 +32,6 @@ namespace MyTravelApp.Business
             }
             this.Error = result.Error;
             this.ErrorKey = Shield(this.Error);
-            return;
         }
 
         /// <summary>

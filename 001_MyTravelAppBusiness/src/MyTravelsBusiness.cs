@@ -265,7 +265,6 @@ namespace MyTravelApp.Business
         /// </summary>
         public async Task<BusinessResult<Models.UsefulInfo>> GetUsefulInfo(int nationID)
         {
-            var business = new NationsBusiness();
             var service = new NationsService();
             return new BusinessResult<Models.UsefulInfo>(await service.GetUseFullInfo(nationID));
         }

@@ -46,9 +46,6 @@ namespace MyTravelApp.Business
                         if (policy.Unity != null && policy.Unity.Product != null)
                             policy.ProductID = policy.Unity.Product.ID;
 
-                        if (policy.Unity != null && policy.Unity.Product != null)
-                            policy.ProductID = policy.Unity.Product.ID;
-
                         if (policy.Agency != null && policy.Agency.Logo != null)
                             policy.Logo = policy.Agency.Logo.Bytes;
 

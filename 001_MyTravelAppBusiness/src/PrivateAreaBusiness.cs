@@ -119,8 +119,7 @@ namespace MyTravelApp.Business
         {
             if (Configuration.Get().MockServices == true)
             {
-                var medicalInfoTypes = await Task.FromResult(new BusinessResult<List<MedicalInfoType>>(MedicalInfoType.MockSome()));
-                return medicalInfoTypes;
+                return await Task.FromResult(new BusinessResult<List<MedicalInfoType>>(MedicalInfoType.MockSome()));
             }
             else
             {
