@@ -28,9 +28,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 				await base.DoSave (checkList);
 
 				var business = new MyTravelsBusiness ();
-				CheckList result = null;
-				var callResult = await business.UpdateCheckList (checkList);
-				result = callResult;
+				var result = await business.UpdateCheckList (checkList);
 
 				if (result != null) {
 					// The result is reported before the page is popped, so listeners update before

@@ -25,9 +25,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 				await base.DoSave (checkList);
 
 				var business = new MyTravelsBusiness ();
-				CheckList result = null;
-				var callResult = await business.AddCheckList (checkList);
-				result = callResult;
+				var result = await business.AddCheckList (checkList);
 
 				if (result != null) {
 					// Not awaited; setResult runs while the pop is still in progress, and the

@@ -110,18 +110,18 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Embassy
 
 		private void RefreshNations(List<Nation> result){
 			if(result!=null){
-				var embList = new ObservableCollection<PickerItemViewModel>();
+				var nationList = new ObservableCollection<PickerItemViewModel>();
 
 				foreach (var item in result) {
-					embList.Add (new PickerItemViewModel(){
+					nationList.Add (new PickerItemViewModel(){
 						ID = item.ID.ToString(), Title = item.Description
 					});
 				}
 
-				CountrySelectViewModel.Items = embList;
+				CountrySelectViewModel.Items = nationList;
 				// Selecting the first country also fires the country callback, which loads that
 				// country's missions without a tap.
-				CountrySelectViewModel.SelectedItem = embList.FirstOrDefault ();
+				CountrySelectViewModel.SelectedItem = nationList.FirstOrDefault ();
 			}
 		}
 

@@ -140,7 +140,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Location
 
 		    model = await new MyTravelsBusiness().GetLocations(travel.ID);
 			var items = new ObservableCollection<ImageButtonViewModel>();
-			foreach (var @location in model)
+			foreach (var location in model)
 			{
 				items.Add(new ImageButtonViewModel("emergency_numbers_button.png", "elmelia_icon_right.png", location.ID, location.Description, new CommandViewModel(Show, location.ID), default(Color)));
 			}

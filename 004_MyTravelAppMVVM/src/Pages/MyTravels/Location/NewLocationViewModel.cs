@@ -28,8 +28,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Location
 			{
 				await base.DoSave(location);
 
-				Models.Location locationResult = null;
-				locationResult = await new MyTravelsBusiness().AddLocation(location);
+				Models.Location locationResult = await new MyTravelsBusiness().AddLocation(location);
 
 				if (locationResult != null)
 				{

@@ -43,7 +43,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Location
                     this.UrlPanelViewModel.Description = ((Models.Location)args).Url;
                     this.NotePanelViewModel.Description = ((Models.Location)args).Note;
 
-                    this.setResult((Reply.Forms.Models.BaseModel)args);
+                    this.setResult(args);
                 };
 
                 await Page.Navigation.PushAsync(view);

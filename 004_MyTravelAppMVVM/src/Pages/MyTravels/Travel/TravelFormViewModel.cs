@@ -35,10 +35,10 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
 		/// </summary>
 		public virtual async Task DoSave(Models.Travel travel) 
 		{
-			travel.Description = ((PickerItemViewModel)this.CountrySelectViewModel.SelectedItem).Title;
+			travel.Description = this.CountrySelectViewModel.SelectedItem.Title;
 			// Picker IDs come from Nation.ID.ToString() in RefreshNations, so the parse
 			// round-trips; for example 12 becomes "12" and then 12 again.
-			travel.NazioneID = int.Parse(((PickerItemViewModel)this.CountrySelectViewModel.SelectedItem).ID);
+			travel.NazioneID = int.Parse(this.CountrySelectViewModel.SelectedItem.ID);
 
             await Task.Run(() => {
 				});

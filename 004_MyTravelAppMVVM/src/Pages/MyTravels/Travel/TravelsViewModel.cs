@@ -99,16 +99,15 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
                 {
                     var id = ((Models.Travel)args).ID;
 
-                    var item = args;
                     // This assumes LoadData has already set model; a creation before the load
                     // finishes would find it null.
-                    model.Add((Models.Travel)item);
+                    model.Add((Models.Travel)args);
 					var resultImageButtonViewModel =
 						new ImageButtonViewModel(
 							"emergency_numbers_button.png",
 							"elmelia_icon_right.png",
-                            ((Models.Travel)item).ID,
-							((Models.Travel)item).Description,
+                            ((Models.Travel)args).ID,
+							((Models.Travel)args).Description,
 							new CommandViewModel(this.Show, id)); 
 					Travels.Add(resultImageButtonViewModel);
                     ShowHint = false;
@@ -124,9 +123,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
 		{
 			this.IsBusy = true;
 
-			var result = await new MyTravelsBusiness().GetTravels();
-
-			this.model = result;
+			this.model = await new MyTravelsBusiness().GetTravels();
 
 			var travels = new ObservableCollection<ImageButtonViewModel>();
 			foreach (var item in this.model)
@@ -157,8 +154,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
 			var mTravel = this.model.SingleOrDefault(x => x.ID == id);
 
 			// open the detail view
-			var sa = new MyTravelApp.MVVM.Pages.MyTravels.Travel.ShowTravelView();
-            var viewModel = new ShowTravelViewModel(sa, mTravel);
+			var view = new MyTravelApp.MVVM.Pages.MyTravels.Travel.ShowTravelView();
+            var viewModel = new ShowTravelViewModel(view, mTravel);
             // On deletion the travel is removed from both lists, matched by ID, and the hint
             // reappears when the list becomes empty.
             viewModel.ModelDeleted += (sender, args) =>
@@ -182,8 +179,8 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel
 					ShowHint = this.Travels.Count <= 0;
 				}
             };
-            sa.BindingContext = viewModel;
-            await this.Page.Navigation.PushAsync(sa);
+            view.BindingContext = viewModel;
+            await this.Page.Navigation.PushAsync(view);
         }
 	}
 }

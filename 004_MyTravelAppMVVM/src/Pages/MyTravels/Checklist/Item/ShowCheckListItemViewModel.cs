@@ -34,7 +34,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist.Item
 					this.model = (CheckListItem)args;
 					ShowCheckListItemPanelViewModel.Description = ((CheckListItem)args).Description;
 					NotePanelViewModel.Description = ((CheckListItem)args).Note;
-					setResult((BaseModel)args);
+					setResult(args);
 				};
 				
 				await Page.Navigation.PushAsync(pageEdit);

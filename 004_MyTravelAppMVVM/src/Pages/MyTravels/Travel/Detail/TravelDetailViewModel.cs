@@ -67,10 +67,10 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail
                     this.Resource("lbl_travels_location_hotel"),
                     new CommandViewModel(async () =>
 					{ 
-						var travelDetailView = new HotelsView();
-						var travelDetailViewModel = new HotelsViewModel(travelDetailView, this.model); 
-						travelDetailView.BindingContext = travelDetailViewModel; 
-						await this.Page.Navigation.PushAsync(travelDetailView);
+						var view = new HotelsView();
+						var viewModel = new HotelsViewModel(view, this.model); 
+						view.BindingContext = viewModel; 
+						await this.Page.Navigation.PushAsync(view);
 					})));
 
             detailItems.Add( 

@@ -105,7 +105,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Embassy
 				Resource("lbl_travels_embassy_dpmission"),
 				true,				
 				new ObservableCollection<PickerItemViewModel> (), 
-				(PickerItemViewModel)null, false, async (PickerItemViewModel x) => {
+				null, false, async (PickerItemViewModel x) => {
 				// A null selection does nothing, for example when a nation has no missions. The
 				// detail panels then keep their previous text.
 				if (x != null) {

@@ -36,25 +36,25 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursion
 
         public ICommand New { get; set; }
 
-        public new string EditLabel { get; set; }
+        public string EditLabel { get; set; }
 
-        public new string EditIcon { get; set; }
+        public string EditIcon { get; set; }
 
-        public new string DestroyLabel { get; set; }
+        public string DestroyLabel { get; set; }
 
-        public new string DestroyIcon { get; set; }
+        public string DestroyIcon { get; set; }
 
-        public new string SaveLabel { get; set; }
+        public string SaveLabel { get; set; }
 
-        public new string SaveIcon { get; set; }
+        public string SaveIcon { get; set; }
 
-        public new string UndoLabel { get; set; }
+        public string UndoLabel { get; set; }
 
-        public new string UndoIcon { get; set; }
+        public string UndoIcon { get; set; }
 
-        public new string NewLabel { get; set; }
+        public string NewLabel { get; set; }
 
-        public new string NewIcon { get; set; }
+        public string NewIcon { get; set; }
 
         /// <summary>
         /// Set only by the new-excursion form.

@@ -49,7 +49,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursion
                         EmailPanelViewModel.Description = ((MyTravelApp.Models.Excursion)args).Email;
                         UrlPanelViewModel.Description = ((MyTravelApp.Models.Excursion)args).Url;
                         // Passes the update on so the list page can rebuild its button.
-                        setResult((MyTravelApp.Models.Excursion)args);
+                        setResult(args);
                     };
                 await Page.Navigation.PushAsync(excursionForm);
             });

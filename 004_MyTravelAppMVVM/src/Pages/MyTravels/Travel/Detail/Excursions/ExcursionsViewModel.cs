@@ -27,9 +27,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Excursions
 
         public ICommand New { get; set; }
 
-        public new string NewLabel { get; set; }
+        public string NewLabel { get; set; }
 
-        public new string NewIcon { get; set; }
+        public string NewIcon { get; set; }
 
         public string Title { get; set; }
 

@@ -28,12 +28,12 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
                 // has to run first.
                 await base.DoSave(transport);
 
-                var updatedWallet = await new MyTravelsBusiness().UpdateTransportAsync(transport);
+                var updatedTransport = await new MyTravelsBusiness().UpdateTransportAsync(transport);
                 // A null result means the update failed; the form then stays open and shows an
                 // error.
-                if (updatedWallet != null)
+                if (updatedTransport != null)
                 {
-                    setResult(updatedWallet);
+                    setResult(updatedTransport);
                     await Page.Navigation.PopAsync();
                 }
                 else

@@ -55,7 +55,7 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
                     NotesPanelViewModel.Description = ((Models.Transport)args).Note;
 
                     // Passes the update on to the list screen that opened this page.
-                    setResult((Models.Transport)args);
+                    setResult(args);
                 };
 
                 await Page.Navigation.PushAsync(form);
@@ -70,9 +70,9 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
                 {
                     // The result is passed on as it is, even when the removal call gives back
                     // null.
-                    var removedContact = await new MyTravelsBusiness().RemoveTransportAsync(Models.Transport.Clone(this.model));
+                    var removedTransport = await new MyTravelsBusiness().RemoveTransportAsync(Models.Transport.Clone(this.model));
 
-                    setResult(removedContact);
+                    setResult(removedTransport);
                     await Page.Navigation.PopAsync();
                 }
             });

@@ -4,7 +4,6 @@ using Reply.Forms.Models;
 using Reply.Forms.ViewModels;
 using System.Windows.Input;
 using Xamarin.Forms;
-using Command = System.Windows.Input.ICommand;
 
 namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 {
@@ -21,17 +20,17 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Travel.Detail.Transport
 
         public int ID { get; set; }
 
-        public Command Show { get; set; }
+        public ICommand Show { get; set; }
 
-        public Command Edit { get; set; }
+        public ICommand Edit { get; set; }
 
-        public Command Destroy { get; set; }
+        public ICommand Destroy { get; set; }
 
-        public Command Save { get; set; }
+        public ICommand Save { get; set; }
 
-        public Command Undo { get; set; }
+        public ICommand Undo { get; set; }
 
-        public Command New { get; set; }
+        public ICommand New { get; set; }
 
         public string EditLabel { get; set; }
 

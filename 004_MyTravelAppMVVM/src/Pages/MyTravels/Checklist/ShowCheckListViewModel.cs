@@ -194,12 +194,12 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 			{
 				CheckBoxImageButtonViewModel oldItem = null;
 				CheckListItem oldItemModel = null;
-				foreach (var me in CheckListItems) 
+				foreach (var row in CheckListItems) 
 				{
-					if (me.ID == ((CheckListItem)args).ID)
+					if (row.ID == ((CheckListItem)args).ID)
 					{
-						oldItemModel = items.SingleOrDefault(x => x.ID == me.ID);
-						oldItem = me;
+						oldItemModel = items.SingleOrDefault(x => x.ID == row.ID);
+						oldItem = row;
 					}
 				}
 
@@ -223,12 +223,12 @@ namespace MyTravelApp.MVVM.Pages.MyTravels.Checklist
 			{
 				CheckBoxImageButtonViewModel itemModelToRemove = null;
 				CheckListItem itemToRemove = null;
-				foreach (var va in CheckListItems) 
+				foreach (var row in CheckListItems) 
 				{
-					if (va.ID == ((CheckListItem)args).ID)
+					if (row.ID == ((CheckListItem)args).ID)
 					{
-						itemToRemove = items.SingleOrDefault(x => x.ID == va.ID);
-						itemModelToRemove = va;
+						itemToRemove = items.SingleOrDefault(x => x.ID == row.ID);
+						itemModelToRemove = row;
 					}
 				}
 					
