@@ -28,7 +28,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
     }
 
     /// <summary>
-    /// Wraps an Insured so it can ride in PickerItemViewModel.VM; RoadAssistance casts VM back to
+    /// Wraps an Insured so it can ride in PickerItemViewModel.VM; OpenAssistanceForm casts VM back to
     /// this type to read the selected person.
     /// </summary>
     public class InsuredViewModel: MyTravelViewModel
@@ -188,7 +188,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
         /// the workman form, and any other id the accident form. The policy is looked up again by
         /// number from the loaded models, so it is null if the number is not found.
         /// </summary>
-        private async Task RoadAssistance(string policyNumber, Event assistanceEvent)
+        private async Task OpenAssistanceForm(string policyNumber, Event assistanceEvent)
         {
             var validation = Validate();
 
@@ -340,10 +340,10 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest
                     Event ev = _event;
 
                     // The "(T)" and "(M)" markers are removed from the label only; the Event
-                    // passed to RoadAssistance keeps its original name. Policy.ID is read when the
+                    // passed to OpenAssistanceForm keeps its original name. Policy.ID is read when the
                     // button is tapped, not when it is built, so it uses the policy selected at
                     // tap time.
-                    events.Add(new ImageButtonViewModel("emergency_numbers_button.png", "elmelia_icon_right.png", ev.Name.Replace("(T)", "").Replace("(M)", ""), new CommandViewModel(async () => { await RoadAssistance(Policy.ID, ev);})));
+                    events.Add(new ImageButtonViewModel("emergency_numbers_button.png", "elmelia_icon_right.png", ev.Name.Replace("(T)", "").Replace("(M)", ""), new CommandViewModel(async () => { await OpenAssistanceForm(Policy.ID, ev);})));
                 }
 
                 Events = events;

@@ -116,9 +116,9 @@ namespace MyTravelApp.MVVM.Pages.EmergencyNumbers
             {
                 var pickerItems = new ObservableCollection<PickerItemViewModel>();
 
-                foreach (var newsletterArgumentsResult in result)
+                foreach (var nation in result)
                 {
-                    pickerItems.Add(new PickerItemViewModel() { ID = newsletterArgumentsResult.ID.ToString(), Title = newsletterArgumentsResult.Description });
+                    pickerItems.Add(new PickerItemViewModel() { ID = nation.ID.ToString(), Title = nation.Description });
                 }
 
                 CountrySelectViewModel.Items = pickerItems;
@@ -178,16 +178,16 @@ namespace MyTravelApp.MVVM.Pages.EmergencyNumbers
                 // items are built some other way.
                 numbersCollection = result.Result.Where(x => x.NationID == int.Parse(nationId)).ToList();
 
-                var pickerItems = new ObservableCollection<PanelViewModel>();
+                var numberPanels = new ObservableCollection<PanelViewModel>();
 
                 foreach (var emergencyNumber in numbersCollection)
                 {
-                    pickerItems.Add(new PanelViewModel(emergencyNumber.Description, emergencyNumber.Number));
+                    numberPanels.Add(new PanelViewModel(emergencyNumber.Description, emergencyNumber.Number));
                 }
 
                 // A new collection is assigned instead of clearing the old one, which raises a
                 // single change notification for the bound list.
-                EmergencyNumbers = pickerItems;
+                EmergencyNumbers = numberPanels;
             }
             else
             {

@@ -192,8 +192,6 @@ namespace MyTravelApp.MVVM.Pages.Main {
 			// time.
 			Page.Appearing += Page_Appearing;
 
-			IsRegistered = IsRegistered;
-					
 			// ReceiveNotifications is handed in as the callback for incoming notifications.
 			new NotificationService ().Init (ReceiveNotifications);
 		}

@@ -72,10 +72,10 @@ namespace MyTravelApp.MVVM.Pages.User
             InfoViewModel = new ImageButtonWithArrowViewModel("blue_button.png", "elmelia_icon_right.png", Resource("btn_info_call"), new CommandViewModel(async () =>
             {
                 // Dialling happens only after the user confirms, so a mistaken tap places no call.
-                bool tmp = await Page.DisplayAlert(Resource("lbl_userreg_call_confirm_title"), Resource("lbl_userreg_info_call_confirm"),
+                bool confirm = await Page.DisplayAlert(Resource("lbl_userreg_call_confirm_title"), Resource("lbl_userreg_info_call_confirm"),
                     Resource("lbl_userreg_call_confirm_yes"), Resource("lbl_userreg_call_confirm_no"));
 
-                if (tmp)
+                if (confirm)
                 {
                     // The number comes from configuration on each tap, so a changed number applies
                     // without rebuilding this page.
@@ -85,10 +85,10 @@ namespace MyTravelApp.MVVM.Pages.User
 
             AssistanceViewModel = new ImageButtonWithArrowViewModel("red_button.png", "elmelia_icon_right.png", Resource("btn_assistance_call"), new CommandViewModel(async () =>
             {
-                bool tmp = await Page.DisplayAlert(Resource("lbl_contacts_calloperation_confirm_title"), Resource("lbl_contacts_calloperation_confirm"),
+                bool confirm = await Page.DisplayAlert(Resource("lbl_contacts_calloperation_confirm_title"), Resource("lbl_contacts_calloperation_confirm"),
                 Resource("lbl_userreg_call_confirm_yes"), Resource("lbl_userreg_call_confirm_no"));
 
-                if (tmp)
+                if (confirm)
                 {
                     new DialerService().Dial(Configuration.Get().AssistancePhoneNumber);
                 }
@@ -146,9 +146,7 @@ namespace MyTravelApp.MVVM.Pages.User
 
                 // An existing account is returned instead of an error, so running the registration
                 // again is harmless.
-                var userResult = await new UserBusiness().RegisterOrGetExisting(user);
-
-                var currentUser = userResult;
+                var currentUser = await new UserBusiness().RegisterOrGetExisting(user);
 
                 // Gestire il risultato dell'operazione
                 if (currentUser.Result != null)

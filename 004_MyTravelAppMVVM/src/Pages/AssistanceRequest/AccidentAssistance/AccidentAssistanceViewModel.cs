@@ -277,14 +277,14 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
             var validation = Validate();
             if (validation.Valid)
             {
-                bool confirmPolicy = await Page.DisplayAlert(
+                bool confirm = await Page.DisplayAlert(
                     Resource("lbl_assistance_assistancerequire_title"),
                     Resource("lbl_assistance_assistancerequire_confirm"),
                     Resource("lbl_contacts_call_confirm_yes"),
                     Resource("lbl_contacts_call_confirm_no")
                 );
 
-                if (confirmPolicy)
+                if (confirm)
                 {
                     IsBusy = true;
 
@@ -326,12 +326,12 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.AccidentAssistance
                             Resource("lbl_dialog_error_confirm")
                         );
 
-                        var ntsiSr = new NotificationBusiness();
+                        var nBsn = new NotificationBusiness();
                         var title = Resource("lbl_notification_dossier_title");
                         var message = Resource("lbl_notification_dossier_message") + result.Result.File;
                         // The notification is stored after the success alert is closed and before
                         // navigating back to the root page.
-                        await ntsiSr.CreateAssistanceDossierNotification(title, message);
+                        await nBsn.CreateAssistanceDossierNotification(title, message);
 
                         // GO back to the Home Page
                         await Page.Navigation.PopToRootAsync();

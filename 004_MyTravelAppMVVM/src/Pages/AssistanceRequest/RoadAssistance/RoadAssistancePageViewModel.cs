@@ -207,7 +207,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
                 AddressPanelViewModel.Text = "Sample Street 1";
                 Address = "Sample Street 1";
                 Town = "Milano";
-            };
+            }
 
             // The handler is detached and the listener disposed when the page disappears, so that
             // no more geocoding runs after that.
@@ -316,7 +316,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.RoadAssistance
                         Business.NotificationBusiness nBsn = new Business.NotificationBusiness();
                         var title = Resource("lbl_notification_dossier_title");
                         var message = Resource("lbl_notification_dossier_message") + dossier.Result.File;
-                        var result = await nBsn.CreateAssistanceDossierNotification(title, message);
+                        await nBsn.CreateAssistanceDossierNotification(title, message);
 
                         // Navigation waits for the notification to be stored, but the stored
                         // result is not checked.

@@ -216,7 +216,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
                 AddressPanelViewModel.Text = "Sample Street 1";
                 Address = "Sample Street 1";
                 Town = "Milano";
-            };
+            }
 
             // Unsubscribes and disposes the listener when the page disappears, so no further
             // geocoding runs against a page that is no longer shown. Showing the page again does
@@ -334,7 +334,7 @@ namespace MyTravelApp.MVVM.Pages.AssistanceRequest.WorkmanAssistance
                         NotificationBusiness nBsn = new NotificationBusiness();
                         var title = Resource("lbl_notification_dossier_title");
                         var message = Resource("lbl_notification_dossier_message") + dossier.Result.File;
-                        var result = await nBsn.CreateAssistanceDossierNotification(title, message);
+                        await nBsn.CreateAssistanceDossierNotification(title, message);
 
                         // Navigation happens only after the notification has been stored. The
                         // stored result is not checked.

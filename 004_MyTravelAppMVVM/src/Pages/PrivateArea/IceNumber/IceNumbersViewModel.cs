@@ -154,37 +154,37 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.IceNumber
 			// An edit replaces the entry in place: the old item is dropped from both lists and the
 			// updated one is appended, so it moves to the end of the list.
 			viewModel.ModelUpdated += (BaseViewModel sender, Reply.Forms.Models.BaseModel args) => {
-				ImageButtonViewModel icenumberToRemove = null;
+				ImageButtonViewModel buttonToRemove = null;
 				UserIceNumber iceNumberToRemove = null;
 				// Scans the whole list with no break; if several buttons had the same ID, the last
 				// match wins.
 				foreach (ImageButtonViewModel item in IceNumbers) {
 					if (item.ID == ((UserIceNumber)args).ID) {
 						iceNumberToRemove = model.SingleOrDefault (x => x.ID == item.ID);
-						icenumberToRemove = item;
+						buttonToRemove = item;
 					}
 				}
-				if (icenumberToRemove != null) {
+				if (buttonToRemove != null) {
 					model.Remove (iceNumberToRemove);
 					model.Add ((UserIceNumber)args);
-					IceNumbers.Remove (icenumberToRemove);
+					IceNumbers.Remove (buttonToRemove);
 					IceNumbers.Add (new ImageButtonViewModel ("emergency_numbers_button.png", "elmelia_icon_right.png", ((UserIceNumber)args).ID, ((UserIceNumber)args).Description, new CommandViewModel (Show, ((UserIceNumber)args).ID)));
 				}
 			};
 			// A delete removes the entry from both lists by ID, then shows the hint once the list
 			// is empty.
 			viewModel.ModelDeleted += (BaseViewModel sender, Reply.Forms.Models.BaseModel args) => {
-				ImageButtonViewModel icenumberToRemove = null;
+				ImageButtonViewModel buttonToRemove = null;
 				UserIceNumber iceNumberToRemove = null;
 				foreach (ImageButtonViewModel item in IceNumbers) {
 					if (item.ID == ((UserIceNumber)args).ID) {
 						iceNumberToRemove = model.SingleOrDefault (x => x.ID == item.ID);
-						icenumberToRemove = item;
+						buttonToRemove = item;
 					}
 				}
-				if (icenumberToRemove != null) {
+				if (buttonToRemove != null) {
 					model.Remove (iceNumberToRemove);
-					IceNumbers.Remove (icenumberToRemove);
+					IceNumbers.Remove (buttonToRemove);
                     ShowHint = IceNumbers.Count <= 0;
 				}
 			};

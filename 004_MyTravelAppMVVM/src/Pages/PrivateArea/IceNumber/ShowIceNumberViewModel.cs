@@ -51,8 +51,8 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.IceNumber
                 {
                     // The value RemoveUserIceNumber returns is passed to setResult without a null
                     // check before this page closes.
-                    UserIceNumber result2 = await new PrivateAreaBusiness().RemoveUserIceNumber(this.model);
-                    this.setResult(result2);
+                    UserIceNumber removed = await new PrivateAreaBusiness().RemoveUserIceNumber(this.model);
+                    this.setResult(removed);
                     await Page.Navigation.PopAsync();
                 }
 

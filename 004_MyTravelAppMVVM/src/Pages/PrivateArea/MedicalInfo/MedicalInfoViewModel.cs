@@ -234,7 +234,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MedicalInfo
 
                     // The result of the remove is handed on even when it is null; the page closes
                     // either way.
-                    setResult((MyTravelApp.Models.MedicalInfo)deletedModel);
+                    setResult(deletedModel);
 
                     await Page.Navigation.PopAsync();
                 }
@@ -400,15 +400,12 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MedicalInfo
 
                 var privateAreaBusiness = new PrivateAreaBusiness();
 
-                var saveType = (MyTravelApp.Models.MedicalInfo)null;
-
                 // A null return means the add failed and is handled below.
                 var saved = await privateAreaBusiness.AddMedicalInfo(medicalInfo);
-                saveType = (MyTravelApp.Models.MedicalInfo) saved;
 
-                if (saveType != null)
+                if (saved != null)
                 {
-					setResult(saveType);
+					setResult(saved);
                     
                     await Page.Navigation.PopAsync();
                 }

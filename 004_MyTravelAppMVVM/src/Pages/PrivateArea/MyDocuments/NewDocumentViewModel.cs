@@ -66,8 +66,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyDocuments
 
                 // Only a non-null result counts as saved; null keeps the user on the form with an
                 // error.
-                Document result = null;
-                result = await new PrivateAreaBusiness().AddDocument(document);
+                Document result = await new PrivateAreaBusiness().AddDocument(document);
 
                 if (result != null)
                 {

@@ -301,11 +301,11 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyVaccinations
                 {
                     var bsn = new PrivateAreaBusiness();
 
-                    UserVaccination o = await bsn.RemoveMyVaccination(this.model);
+                    UserVaccination removed = await bsn.RemoveMyVaccination(this.model);
 
                     // Whatever the service returns is set as the result, including null, and the
                     // page is popped in either case.
-                    setResult(o);
+                    setResult(removed);
                     await Page.Navigation.PopAsync();
                 }
             });

@@ -110,7 +110,7 @@ namespace MyTravelApp.MVVM.Pages.PrivateArea.MyVaccinations
         private async void LoadData()
         {
             var business = new PrivateAreaBusiness();
-            var vaccination = this.model = await business.GetMyVaccinations();
+            this.model = await business.GetMyVaccinations();
 
             this.IsNotBusy = true;
 
