@@ -76,12 +76,11 @@ namespace MyTravelApp.Services.ElmeliaAssistance
 
 		public static AssistanceDossier ExtractAssistanceDossier(string response)
 		{
-			var baseStatus = new AssistanceDossier ();
 			// Throws if more than one unity element exists; with none, null is passed to
 			// FromXElement.
-			var items = XDocument.Parse (response).Descendants ("unity").Select (x => x).SingleOrDefault ();
+			var unity = XDocument.Parse (response).Descendants ("unity").Select (x => x).SingleOrDefault ();
 
-			return AssistanceDossier.FromXElement (items);
+			return AssistanceDossier.FromXElement (unity);
 		}
 	}
 }

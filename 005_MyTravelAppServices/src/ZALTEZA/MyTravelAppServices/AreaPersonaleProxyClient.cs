@@ -966,7 +966,7 @@ namespace MyTravelApp.Services.ZALTEZA.MyTravelAppServices {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IAreaPersonaleProxy)) {
                 System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding(MyTravelApp.Models.Configuration.Get().AreaPersonaleUrl.StartsWith("https:") ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
                 result.MaxBufferSize = int.MaxValue;
-                result.MaxReceivedMessageSize = 2147483647;
+                result.MaxReceivedMessageSize = int.MaxValue;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));

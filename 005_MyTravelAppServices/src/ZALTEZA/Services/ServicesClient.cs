@@ -82,7 +82,7 @@ namespace MyTravelApp.Services.ZALTEZA.Services {
         private static System.ServiceModel.Channels.Binding GetDefaultBinding() {
             System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding(MyTravelApp.Models.Configuration.Get().ElmeliaAssistanceUrl.StartsWith("https:") ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
             result.MaxBufferSize = int.MaxValue;
-            result.MaxReceivedMessageSize = 2147483647;
+            result.MaxReceivedMessageSize = int.MaxValue;
             return result;
         }
         
