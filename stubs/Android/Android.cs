@@ -1,4 +1,4 @@
-// Stand-in for Android's API (Mono.Android and the support library): only the members that 006 and
+// Stand-in for Android's API (Mono.Android and the support library): only the members that MyTravelAssistance.Droid and
 // Reply.Forms.Droid call. What the device does with them (start an activity or a service, deliver a
 // broadcast, the tray, the phone's identity) is the Handset's.
 using System;

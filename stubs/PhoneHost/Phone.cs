@@ -1,5 +1,5 @@
 // Stand-in for the Android phone: sets the device up from its options, installs and launches the app
-// (006's launcher activity) through stubs/Android, then reads one command a line (see README) and
+// (MyTravelAssistance.Droid's launcher activity) through stubs/Android, then reads one command a line (see README) and
 // prints the screen after each.
 using System;
 using System.Collections.Generic;
